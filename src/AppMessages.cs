@@ -1,0 +1,3 @@
+sealed class AppMessages : Pelmeto.Utils.MsgU
+{
+}

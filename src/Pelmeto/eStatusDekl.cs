@@ -1,0 +1,9 @@
+namespace Pelmeto
+{
+    public enum eStatusDekl
+    {
+        Wszystkie,
+        Niewyliczona,
+        Wyliczona
+    }
+}

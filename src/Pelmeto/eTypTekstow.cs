@@ -1,0 +1,9 @@
+namespace Pelmeto
+{
+    public enum eTypTekstow
+    {
+        NieWybrano,
+        Diagnoza,
+        Realizacja
+    }
+}

@@ -1,0 +1,9 @@
+namespace Pelmeto
+{
+    public enum efTypWiad
+    {
+        Wszystkie,
+        Email,
+        Sms
+    }
+}

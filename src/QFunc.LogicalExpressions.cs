@@ -1,0 +1,5 @@
+using Pelmeto.Utils;
+
+sealed class DocumentLogic : LogiU
+{
+}

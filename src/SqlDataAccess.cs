@@ -1,0 +1,5 @@
+using Pelmeto.Utils;
+
+public sealed class SqlDataAccess : MsSqlU
+{
+}

@@ -1,0 +1,6 @@
+internal sealed class UtilsHost : Pelmeto.Utils.ugt
+{
+    public UtilsHost()
+    {
+    }
+}
