@@ -5,7 +5,6 @@ using Pelmeto;
 using Pelmeto.Utils;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
 
 using System.Data.SqlClient;
 

@@ -12,11 +12,8 @@ using DevExpress.XtraRichEdit.API.Native;
 using Microsoft.Win32;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.Data.Mask;
 using System.Data.SqlClient;
 using DevExpress.XtraRichEdit;
-using DevExpress.Skins;
 using System.Data.OleDb;
 
 

@@ -14,8 +14,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraRichEdit;
-using Pelmeto.Utils.U;
-using QUtils;
 
 sealed class MailSender
 {

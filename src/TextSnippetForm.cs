@@ -1,4 +1,3 @@
-using QPlatformAplication;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,8 +10,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using Pelmeto;
-using QInsERT;
-using QUtils;
 
 public sealed class TextSnippetForm: XtraForm
 {
