@@ -113,7 +113,7 @@ public sealed partial class MainForm : QU.FrmStandart
                     }
                     else
                     {
-                        Pelmeto.OperationResult vsSt = SessionState.CreateStatusChange(vtZplecenie.Rows[0][ColumnNames.OrderColumns.ZcStatus.ToString()], statusLookUp.EditValue);
+                        Pelmeto.OperationResult vsSt = SessionState.CreateStatusChange(vtZplecenie.Rows[0][ColumnNames.OrderColumns.ZcId.ToString()], statusLookUp.EditValue);
 
                         dateFromLabel.Text = vsSt.Msg;
                         if (vsSt.Wynik)

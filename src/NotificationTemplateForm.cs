@@ -75,7 +75,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
         ImageComboBoxEdit1.EditValue = 0;// default
 
         // szablony            
-        string prmComm = string.Concat("SELECT ", ColumnNames.ListColumns.SzId, ",", ColumnNames.ListColumns.SzNazwa, " AS 'Nazwa' FROM ", Settings.Zzzqa_Srw_Szablony, " Sz WHERE Sz.", ColumnNames.ListColumns.SzTypWiad, " = " + 1 + " AND Sz." + ColumnNames.ListColumns.SzNazwa);            
+        string prmComm = string.Concat("SELECT ", ColumnNames.ListColumns.SzId, ",", ColumnNames.ListColumns.SzNazwa, " AS 'Nazwa' FROM ", Settings.Zzzqa_Srw_Szablony, " Sz WHERE Sz.", ColumnNames.ListColumns.SzTypWiad, " = " + 1 + " ORDER BY Sz." + ColumnNames.ListColumns.SzNazwa);            
         DataTable validdataTable = Pelmeto.Utils.MsSqlU.ExeComToDataTable(prmComm);
         DataRow Dtr1 = validdataTable.NewRow();
         Dtr1[0] = 0;
@@ -87,7 +87,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
         lkeEmailSzablon.Properties.Columns.Add(new LookUpColumnInfo("Nazwa", 0));
         lkeEmailSzablon.ItemIndex = 0;
 
-        prmComm = string.Concat("SELECT ", ColumnNames.ListColumns.SzId, ",", ColumnNames.ListColumns.SzNazwa, " AS 'Nazwa' FROM ", Settings.Zzzqa_Srw_Szablony, " Sz WHERE Sz.", ColumnNames.ListColumns.SzTypWiad, " = " + 2 + " AND Sz." + ColumnNames.ListColumns.SzNazwa);
+        prmComm = string.Concat("SELECT ", ColumnNames.ListColumns.SzId, ",", ColumnNames.ListColumns.SzNazwa, " AS 'Nazwa' FROM ", Settings.Zzzqa_Srw_Szablony, " Sz WHERE Sz.", ColumnNames.ListColumns.SzTypWiad, " = " + 2 + " ORDER BY Sz." + ColumnNames.ListColumns.SzNazwa);
         validdataTable = Pelmeto.Utils.MsSqlU.ExeComToDataTable(prmComm);
         Dtr1 = validdataTable.NewRow();
         Dtr1[0] = 0;

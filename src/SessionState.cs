@@ -59,7 +59,7 @@ public sealed class SessionState : Pelmeto.Utils.GloU
             string vsZapytanie =
                 @"update " + Settings.Zzzqa_Wer_Ustawienia + " set " +
                 @" " + ColumnNames.UserColumns.UsSprOstatnie + "=" + SqlEscape.d(gflt) +
-                " where " + ColumnNames.UserColumns.UsId + "=" + SqlEscape.s(ColumnNames.UserColumns.UsId);
+                " where " + ColumnNames.UserColumns.UsId + "=" + Ustawienia.UzytkownikId;
             MsSqlU.ExeCom(vsZapytanie);
         }
     }
@@ -143,7 +143,7 @@ public sealed class SessionState : Pelmeto.Utils.GloU
     {
         string vsZapytanie =
           @"select * from " + Settings.Zzzqa_Wer_Ustawienia +
-          " where " + ColumnNames.UserColumns.UsId + "=" + SqlEscape.s(ColumnNames.UserColumns.UsId);
+          " where " + ColumnNames.UserColumns.UsId + "=" + Ustawienia.UzytkownikId;
         DataRow vtZ = MsSqlU.ExeComToDataRow(vsZapytanie);
         return BuildLicenseText(vtZ);
     }

@@ -234,7 +234,7 @@ public sealed class TextSnippetForm: XtraForm
 	DevExpress.XtraBars.BarManager _barManager;
 	private void pr_OnLoadForm(object pSender, EventArgs e)
 	{
-		string m_sql = "SELECT " + ColumnNames.TsOpis + " FROM " + Settings.Braretec_Srw_SlTekstow
+		string m_sql = "SELECT " + ColumnNames.TsOpis + " FROM " + Settings.Zzzqa_Srw_SlTekstow
 			+ " WHERE " + ColumnNames.TsIdPola + " = " + yoPrKod
 			+ " ORDER BY " + ColumnNames.TsOpis;
 		DataTable s = Pelmeto.Utils.MsSqlU.ExeComToDataTable(m_sql);

@@ -1,0 +1,24 @@
+// Pelmeto.Utils: the one form mode of every edit form; the global alias lets files without "using Pelmeto.Utils" name it.
+global using FormMode = Pelmeto.Utils.FormMode;
+
+namespace Pelmeto.Utils
+{
+    public enum FormMode
+    {
+        Dodawanie,
+        Edycja,
+        Kopiowanie,
+        Odpowiedz,
+        dodawanie = Dodawanie,
+        Nowa = Dodawanie,
+        Nowy = Dodawanie,
+        kNowy = Dodawanie,
+        modyfikacja = Edycja,
+        Edit = Edycja,
+        Zmiana = Edycja,
+        kModyfikacja = Edycja,
+        kopiowanie = Kopiowanie,
+        Kopia = Kopiowanie,
+        kKopia = Kopiowanie
+    }
+}
