@@ -53,6 +53,6 @@ insert into Zzzqa_Srw_SlZlStatus (SsId, SsNazwa, SsWysylajEmail, SsWysylajSms, S
 insert into Zzzqa_Srw_ZlStatus (StIdZlecenia, StIdStatus, StData, StUwagi, StWidocznyWww) values (1, 1, '2012-03-01 09:30:00', '', 1);
 insert into Zzzqa_Srw_ZlStatus (StIdZlecenia, StIdStatus, StData, StUwagi, StWidocznyWww) values (1, 2, '2012-03-02 14:00:00', '', 1);
 
--- UsMailPass = SzyfrHaslaU.ZaKoduj("@PASS@"), UsLicNr = SzyfrHaslaU.ZaKoduj("@LICNR@") (hex @LICHEX@: a test licence)
+-- UsMailPass = SzyfrHaslaU.ZaKoduj("haslo123"), UsLicNr = SzyfrHaslaU.ZaKoduj("1712128") (hex 1A2000: a test licence)
 insert into Zzzqa_Wer_Ustawienia (UsId, UsSprOstatnie, UsMailSMTP, UsMailPort, UsMailUser, UsMailPass, UsMailEmail, UsMailName, UsMailCopyUkr, UsLicNr)
-values (1, '2012-03-01 08:00:00', '127.0.0.1', 2525, 'serwis', '@ZPASS@', 'serwis@example.com', 'Serwis Komputerowy', 'archiwum@example.com', '@ZLICNR@');
+values (1, '2012-03-01 08:00:00', '127.0.0.1', 2525, 'serwis', 'OAQfAQpFXR0=', 'serwis@example.com', 'Serwis Komputerowy', 'archiwum@example.com', 'YVJdX1RGVw==');
