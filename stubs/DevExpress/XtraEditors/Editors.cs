@@ -42,6 +42,12 @@ namespace DevExpress.XtraEditors
             get { return Text; }
             set { Text = value?.ToString() ?? ""; }
         }
+
+        public new void Paste()
+        {
+            // as the Windows edit control: clipboard text ends at its first NUL
+            SelectedText = Clipboard.GetText().Split('\0')[0];
+        }
     }
 
     public class MemoEdit : TextEdit

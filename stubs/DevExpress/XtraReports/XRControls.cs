@@ -152,28 +152,13 @@ namespace DevExpress.XtraReports.UI
         internal virtual int Order => 3;
     }
 
-    public class TopMarginBand : Band
-    {
-        internal override int Order => 0;
-    }
-
     public class ReportHeaderBand : Band
     {
         internal override int Order => 1;
     }
 
-    public class PageHeaderBand : Band
-    {
-        internal override int Order => 2;
-    }
-
     public class DetailBand : Band
     {
-    }
-
-    public class ReportFooterBand : Band
-    {
-        internal override int Order => 4;
     }
 
     public class PageFooterBand : Band
@@ -181,16 +166,10 @@ namespace DevExpress.XtraReports.UI
         internal override int Order => 5;
     }
 
-    public class BottomMarginBand : Band
-    {
-        internal override int Order => 6;
-    }
-
     public class XRLabel : XRControl
     {
         public bool Multiline { get; set; }
         public bool WordWrap { get; set; } = true;
-        public bool CanGrow { get; set; } = true;
     }
 
     public class XRTableCell : XRLabel
@@ -264,7 +243,6 @@ namespace DevExpress.XtraReports.UI
 
     public class XRLine : XRControl
     {
-        public float LineWidth { get; set; } = 1;
 
         internal override void Collect(List<ReportLine> lines)
         {

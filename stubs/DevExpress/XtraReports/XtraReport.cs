@@ -14,13 +14,6 @@ using PdfSharp.Pdf;
 
 namespace DevExpress.XtraReports.UI
 {
-    public enum ReportUnit
-    {
-        HundredthsOfAnInch,
-        TenthsOfAMillimeter,
-        Pixels
-    }
-
     public class XtraReport : Band, ISupportInitialize
     {
         private const double PdfMargin = 40;
@@ -34,8 +27,6 @@ namespace DevExpress.XtraReports.UI
         public string DisplayName { get; set; } = "";
         public string Version { get; set; }
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
-        public PaperKind PaperKind { get; set; } = PaperKind.A4;
-        public ReportUnit ReportUnit { get; set; }
 
         public void BeginInit()
         {
