@@ -50,7 +50,7 @@ Termin realizacji: <Zlecenia - Termin realizacji>', 0, 0, 0);
 insert into Zzzqa_Srw_SlZlStatus (SsId, SsNazwa, SsWysylajEmail, SsWysylajSms, SsIdSzablEmail, SsIdSzablSms, SsZdarzenie) values (1, 'Przyjęte do serwisu', 1, 0, 1, null, 1);
 insert into Zzzqa_Srw_SlZlStatus (SsId, SsNazwa, SsWysylajEmail, SsWysylajSms, SsIdSzablEmail, SsIdSzablSms, SsZdarzenie) values (2, 'Oferta wysłana', 0, 0, null, null, 2);
 
-insert into Zzzqa_Srw_ZlStatus (StIdZlecenia, StIdStatus, StData, StUwagi, StWidocznyWww) values (1, 1, '2012-03-01 09:30:00', '', 1);
+insert into Zzzqa_Srw_ZlStatus (StIdZlecenia, StIdStatus, StData, StUwagi, StWidocznyWww) values (2, 1, '2012-03-01 09:30:00', '', 1);
 insert into Zzzqa_Srw_ZlStatus (StIdZlecenia, StIdStatus, StData, StUwagi, StWidocznyWww) values (1, 2, '2012-03-02 14:00:00', '', 1);
 
 -- UsMailPass = SzyfrHaslaU.ZaKoduj("haslo123"), UsLicNr = SzyfrHaslaU.ZaKoduj("1712128") (hex 1A2000: a test licence)
