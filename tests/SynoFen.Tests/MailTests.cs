@@ -14,7 +14,7 @@ namespace SynoFen.Tests
         static void Prepare(string email, bool html, string body)
         {
             TestDb.Reset();
-            TestDb.Exec("update Zzzqa_Wer_Ustawienia set UsLicNr = '" + SzyfrHaslaU.ZaKoduj("11255808") + "', UsLicNazwa = 'Serwis Nowak'");
+            TestDb.Exec("update Zzzqa_Wer_Ustawienia set UsLicNazwa = 'Serwis Nowak'");
             TestDb.Exec("insert into kh__Kontrahent (fId, fEmail) values (3, '" + email + "')");
             TestDb.Exec("insert into adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_NazwaPelna, adr_NIP) values (1, 3, 1, 'Firma Kowalski', '525-000-00-00')");
             TestDb.Exec("insert into Zzzqa_Srw_Zlecenie (ZcId, ZcIdKh, ZcStatus, ZcNumer, ZcNumerPelny, ZcTerminRealizacji) values (7, 3, 3, 15, 'ZL-15-2012', '3 dni')");
