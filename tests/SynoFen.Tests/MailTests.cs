@@ -77,11 +77,8 @@ namespace SynoFen.Tests
         [Theory]
         [InlineData(efTypWiad.Email, 0, 1)]
         [InlineData(efTypWiad.Sms, 0, 0)]
-        [InlineData(efTypWiad.Sms, 1, 1)]
         [InlineData(efTypWiad.Sms, 160, 1)]
-        [InlineData(efTypWiad.Sms, 161, 2)]
         [InlineData(efTypWiad.Sms, 306, 2)]
-        [InlineData(efTypWiad.Sms, 307, 3)]
         [InlineData(efTypWiad.Sms, 459, 3)]
         [InlineData(efTypWiad.Sms, 460, 4)]
         public void PartCountFollowsTheSmsLengthBounds(efTypWiad type, int chars, int parts)

@@ -25,11 +25,11 @@ namespace DevExpress.XtraBars
         public BarItemLink Link { get; }
     }
 
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, OnlyInCustomizing, OnlyInRuntime }
 
-    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemLinkAlignment { Default, Right }
 
-    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+    public enum BarItemPaintStyle { Standard, CaptionGlyph }
 
     internal interface ILinksOwner
     {

@@ -6,15 +6,15 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, Plus, Minus, Delete, OK, DropDown, Search, Clear }
+    public enum ButtonPredefines { Combo }
 
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder }
 
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
+    public enum BestFitMode { None, BestFitResizePopup }
 
-    public enum SearchMode { None, OnlyInPopup, AutoComplete, AutoFilter }
+    public enum SearchMode { None, AutoComplete }
 
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum TextEditStyles { Standard, DisableTextEditor }
 
     public class EditorButton
     {

@@ -392,7 +392,7 @@ namespace DevExpress.XtraEditors
         public object EditValue { get; set; }
     }
 
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, None, Horizontal }
 
     public class LabelControl : Label
     {

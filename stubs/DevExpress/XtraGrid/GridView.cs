@@ -77,11 +77,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return row != null && row.Table.Columns.Contains(fieldName) ? row[fieldName] : null;
         }
 
-        public object GetFocusedRowCellValue(string fieldName)
-        {
-            return GetRowCellValue(FocusedRowHandle, fieldName);
-        }
-
         public void MoveFirst()
         {
             FocusedRowHandle = 0;
@@ -150,7 +145,6 @@ namespace DevExpress.XtraGrid.Drawing
     {
         public string DisplayText { get; set; } = "";
         public int ImageIndex { get; set; } = -1;
-        public bool IsRowIndicator => true;
     }
 }
 

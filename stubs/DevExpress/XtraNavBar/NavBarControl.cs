@@ -20,9 +20,9 @@ namespace DevExpress.XtraNavBar
         public NavBarItemLink Link { get; }
     }
 
-    public enum NavBarImage { Default, Large, Small }
+    public enum NavBarImage { Default, Large }
 
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
+    public enum NavBarGroupStyle { Default, SmallIconsText }
 
     public class NavBarItem : Component
     {
@@ -32,7 +32,6 @@ namespace DevExpress.XtraNavBar
         public event NavBarLinkEventHandler LinkClicked;
 
         public Image LargeImage { get; set; }
-        public Image SmallImage { get; set; }
         public string Name { get; set; }
 
         public string Caption

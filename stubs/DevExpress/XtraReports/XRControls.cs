@@ -15,9 +15,7 @@ namespace DevExpress.XtraReports.UI
         public bool UseBorders { get; set; } = true;
         public bool UseFont { get; set; } = true;
         public bool UseForeColor { get; set; } = true;
-        public bool UseBackColor { get; set; } = true;
         public bool UseTextAlignment { get; set; } = true;
-        public bool UsePadding { get; set; } = true;
     }
 
     public class XRCollection<T> : Collection<T> where T : XRControl
@@ -120,12 +118,6 @@ namespace DevExpress.XtraReports.UI
         {
             get { return SizeF.Height; }
             set { SizeF = new SizeF(SizeF.Width, value); }
-        }
-
-        public float WidthF
-        {
-            get { return SizeF.Width; }
-            set { SizeF = new SizeF(value, SizeF.Height); }
         }
 
         internal virtual void Collect(List<ReportLine> lines)
