@@ -154,7 +154,7 @@ public sealed partial class MainForm : QU.FrmStandart
         try
         {
             DateTime vsDM = (DateTime)e.NewValue;
-            if (vsDM.Year < 2012) e.NewValue = new DateTime(2012, 1, 1);
+            if (vsDM.Year < 2012) e.NewValue = vsDM = new DateTime(2012, 1, 1);
             if (vsDM.Day != 1) e.NewValue = new DateTime(vsDM.Year, vsDM.Month, 1);
             DateTime vsMo = new DateTime(vsDM.Year, vsDM.Month, DateTime.DaysInMonth(vsDM.Year, vsDM.Month));
             isInitialized = false;

@@ -23,7 +23,7 @@ sealed class MailSender
 
         if (typWiad == efTypWiad.Email)
         {
-            rInfo.CharCount = TrWiad.Length - Regex.Matches(TrWiad, TextUtils.GetHtmlTagPattern()).Count;
+            rInfo.CharCount = Regex.Replace(TrWiad, TextUtils.GetHtmlTagPattern(), "").Length;
         }
         else
         {
@@ -142,9 +142,10 @@ sealed class MailSender
 
             string iTresc = TextUtils.zamienNaWiad(ActSzablon[ColumnNames.ListColumns.SzTresc.ToString()].ToString(), (bool)ActSzablon[ColumnNames.ListColumns.SzIsHtml.ToString()], nrZlecenia, btnTemat);
 
-            var SendMail = new SmtpClient(ActUser[ColumnNames.UserColumns.UsMailSMTP.ToString()].ToString(), (int)ActUser[ColumnNames.UserColumns.UsMailPort.ToString()]);
+            using var SendMail = new SmtpClient(ActUser[ColumnNames.UserColumns.UsMailSMTP.ToString()].ToString(), (int)ActUser[ColumnNames.UserColumns.UsMailPort.ToString()]);
             SendMail.Credentials = new NetworkCredential(ActUser[ColumnNames.UserColumns.UsMailUser.ToString()].ToString(),
                                                 SzyfrHaslaU.OdKoduj(ActUser[ColumnNames.UserColumns.UsMailPass.ToString()].ToString()));
+            SendMail.EnableSsl = ActUser[ColumnNames.UserColumns.UsMailUser.ToString()].ToString().Length > 0;
 
             MailAddress Mailfrom = new MailAddress(ActUser[ColumnNames.UserColumns.UsMailEmail.ToString()].ToString(), ActUser[ColumnNames.UserColumns.UsMailName.ToString()].ToString());
             MailAddress Mailto = null;
@@ -155,11 +156,11 @@ sealed class MailSender
 
             Mailto = new MailAddress(adresat);
 
-            MailMessage Mail = new MailMessage(Mailfrom, Mailto);
+            using MailMessage Mail = new MailMessage(Mailfrom, Mailto);
 
             Mail.Subject = iTemat;
             Mail.Priority = (MailPriority)ActSzablon[ColumnNames.ListColumns.SzPriorytet.ToString()];
-            Mail.Bcc.Add(ActUser[ColumnNames.UserColumns.UsMailCopyUkr.ToString()].ToString());
+            if (ActUser[ColumnNames.UserColumns.UsMailCopyUkr.ToString()].ToString().Length > 0) Mail.Bcc.Add(ActUser[ColumnNames.UserColumns.UsMailCopyUkr.ToString()].ToString());
 
             Mail.IsBodyHtml = (bool)ActSzablon[ColumnNames.ListColumns.SzIsHtml.ToString()];
 
@@ -236,7 +237,7 @@ sealed class MailSender
             email = Regex.Replace(dataEmail.Rows[0]["idZlc_KlientEmailZlecenia"].ToString(), @"\s", "");
 
         if (typWiad == efTypWiad.Sms)
-            email = email.Replace("48", "");
+            email = Regex.Replace(email, @"^\+?48(?=\d{9}$)", "");
 
         return email;
     }

@@ -52,8 +52,8 @@ public sealed class SessionState : Pelmeto.Utils.GloU
     {
         if (gflt != value)
         {
-            gflt = value;
             ChangingEventArgs e = new ChangingEventArgs(gflt, value);
+            gflt = value;
             GloaflDat(null, e);
 
             string vsZapytanie =
@@ -73,8 +73,8 @@ public sealed class SessionState : Pelmeto.Utils.GloU
     {
         if (gfdt != value)
         {
-            gfdt = value;
             ChangingEventArgs e = new ChangingEventArgs(gfdt, value);
+            gfdt = value;
             GloaflKal(null, e);
         }
     }

@@ -281,6 +281,7 @@ public sealed class TextSnippetForm: XtraForm
 		{
 			TextEditForm m_fm_HTcomm = new TextEditForm(yoTypTekstow, yoPrKod);
 			m_fm_HTcomm.ShowDialog();
+			m_fm_HTcomm.Dispose();
 			pr_OnLoadForm(pSender, e);
 		}
 		else

@@ -55,4 +55,4 @@ insert into Zzzqa_Srw_ZlStatus (StIdZlecenia, StIdStatus, StData, StUwagi, StWid
 
 -- UsMailPass = SzyfrHaslaU.ZaKoduj("haslo123"), UsLicNr = SzyfrHaslaU.ZaKoduj("1712128") (hex 1A2000: a test licence)
 insert into Zzzqa_Wer_Ustawienia (UsId, UsSprOstatnie, UsMailSMTP, UsMailPort, UsMailUser, UsMailPass, UsMailEmail, UsMailName, UsMailCopyUkr, UsLicNr)
-values (1, '2012-03-01 08:00:00', '127.0.0.1', 2525, 'serwis', 'OAQfAQpFXR0=', 'serwis@example.com', 'Serwis Komputerowy', 'archiwum@example.com', 'YVJdX1RGVw==');
+values (1, '2012-03-01 08:00:00', '127.0.0.1', 2525, '', 'OAQfAQpFXR0=', 'serwis@example.com', 'Serwis Komputerowy', 'archiwum@example.com', 'YVJdX1RGVw==');

@@ -74,6 +74,39 @@ namespace SynoFen.Tests
             }
         }
 
+        [Fact]
+        public void StatusWithoutHiddenCopyAddressSendsOnlyToTheCustomer()
+        {
+            Prepare("klient@example.com", false, Body);
+            TestDb.Exec("update Zzzqa_Wer_Ustawienia set UsMailCopyUkr = ''");
+            using (SimpleSmtpServer server = SimpleSmtpServer.Start(2525))
+            {
+                Assert.Null(TestDb.CloseMessageBox(() => SessionState.CreateStatusChange(7, 5)));
+                RawSmtpMessage envelope = TestDb.Get<RawSmtpMessage>(Assert.Single(server.ReceivedEmail), "rawSmtpMessage");
+                Assert.Equal("klient@example.com", Assert.Single(envelope.Recipients).Address);
+            }
+        }
+
+        [Fact]
+        public void StatusMailWithServerLoginIsNotSentWithoutEncryption()
+        {
+            Prepare("klient@example.com", false, Body);
+            TestDb.Exec("update Zzzqa_Wer_Ustawienia set UsMailUser = 'serwis'");
+            using (SimpleSmtpServer server = SimpleSmtpServer.Start(2525))
+            {
+                Assert.NotNull(TestDb.CloseMessageBox(() => SessionState.CreateStatusChange(7, 5)));
+                Assert.Equal(0, server.ReceivedEmailCount);
+            }
+        }
+
+        [Fact]
+        public void SmsRecipientLosesOnlyTheCountryPrefix()
+        {
+            Prepare("klient@example.com", false, Body);
+            TestDb.Exec("update kh__Kontrahent set fTelefon1 = '+48 600 148 480'");
+            Assert.Equal("600148480", MailSender.LoadTemplateText("7", efTypWiad.Sms));
+        }
+
         [Theory]
         [InlineData(efTypWiad.Email, 0, 1)]
         [InlineData(efTypWiad.Sms, 0, 0)]
@@ -90,7 +123,7 @@ namespace SynoFen.Tests
         public void MeasureTextCountsCharactersAndFieldsAndNamesKnownKeys()
         {
             CharCountResult email = MailSender.MeasureText(efTypWiad.Email, "<b>Dzień</b> dobry");
-            Assert.Equal((18 - 2, 1, ""), (email.CharCount, email.PartCount, email.ErrorMessage));
+            Assert.Equal((11, 1, ""), (email.CharCount, email.PartCount, email.ErrorMessage));
             CharCountResult sms = MailSender.MeasureText(efTypWiad.Sms, "ząb {1}");
             Assert.Equal((9, 1, ""), (sms.CharCount, sms.PartCount, sms.ErrorMessage));
             CharCountResult empty = MailSender.MeasureText(efTypWiad.Sms, "");

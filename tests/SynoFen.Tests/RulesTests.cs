@@ -21,7 +21,7 @@ namespace SynoFen.Tests
         [InlineData("2013-05-17", "2013-05-01", "2013-05-31", "2013-09-10", "2013-05-31")]
         [InlineData("2013-04-10", "2013-04-01", "2013-04-30", "2013-08-15", "2013-06-30")]
         [InlineData("2013-04-01", "2013-04-01", "2013-04-30", "2013-05-10", "2013-04-30")]
-        [InlineData("2011-03-01", "2012-01-01", null, "2012-06-01", "2012-03-31")]
+        [InlineData("2011-05-15", "2012-01-01", "2012-01-31", "2012-06-01", "2012-03-31")]
         public void PeriodFilterKeepsWholeMonthsAndAtMostAQuarter(string from, string fromSet, string toSet, string to, string toClamped)
         {
             TestDb.Reset();

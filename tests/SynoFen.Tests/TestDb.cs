@@ -23,7 +23,7 @@ namespace SynoFen.Tests
                 Assert.True(MsSqlU.ExeCom(File.ReadAllText(Path.Combine(dir, f))));
             }
             Exec("insert into Zzzqa_Wer_Ustawienia (UsId, UsMailSMTP, UsMailPort, UsMailUser, UsMailPass, UsMailEmail, UsMailName, UsMailCopyUkr, UsLicNr) values " +
-                 "(1, '127.0.0.1', 2525, 'serwis', '" + SzyfrHaslaU.ZaKoduj("tajne") + "', 'serwis@example.com', 'Serwis', 'kopia@example.com', '" + SzyfrHaslaU.ZaKoduj("11255808") + "')");
+                 "(1, '127.0.0.1', 2525, '', '" + SzyfrHaslaU.ZaKoduj("tajne") + "', 'serwis@example.com', 'Serwis', 'kopia@example.com', '" + SzyfrHaslaU.ZaKoduj("11255808") + "')");
         }
 
         public static void Exec(string sql)
