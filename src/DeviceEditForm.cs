@@ -30,7 +30,7 @@ public sealed class DeviceEditForm : FrmStandart
     private DevExpress.XtraEditors.MemoEdit manufacturerEdit;
     private System.ComponentModel.IContainer components = null;
 
-    private FormMode frmEditType = FormMode.dodawanie;
+    private FormMode frmEditType = FormMode.Dodawanie;
     private string strIdUrzadzenia_edit = StringTable.wm(-1112987706);
 
     #region konstruktory
@@ -236,15 +236,15 @@ public sealed class DeviceEditForm : FrmStandart
         this.Text = EnumLabels2.SourceTableLabel(Settings.Zzzqa_Srw_Urzadzenie) + StringTable.wm(-1112982865);
         switch (frmEditType)
         {
-            case FormMode.dodawanie:
+            case FormMode.Dodawanie:
                 this.Text += StringTable.wm(-1112992016);
                 this.Icon = ImageResources.GetIcon1();
                 break;
-            case FormMode.modyfikacja:
-            case FormMode.kopiowanie:
+            case FormMode.Edycja:
+            case FormMode.Kopiowanie:
                 string strsql;
 
-                if (frmEditType == FormMode.modyfikacja)
+                if (frmEditType == FormMode.Edycja)
                 {
                     this.Text += StringTable.wm(-1112993327);
                     this.Icon = ImageResources.GetIcon2();
@@ -295,8 +295,8 @@ public sealed class DeviceEditForm : FrmStandart
         string strsql = string.Empty;
         switch (frmEditType)
         {
-            case FormMode.dodawanie:
-            case FormMode.kopiowanie:
+            case FormMode.Dodawanie:
+            case FormMode.Kopiowanie:
 
                 strsql = StringTable.wm(-1112985793) + Settings.Zzzqa_Srw_Urzadzenie + StringTable.wm(-1112985784)
                     + ColumnNames.DeviceColumns.UzNazwa + StringTable.wm(-1112994948)
@@ -316,7 +316,7 @@ public sealed class DeviceEditForm : FrmStandart
                 #endregion
                 break;
 
-            case FormMode.modyfikacja:
+            case FormMode.Edycja:
 
                 strsql = StringTable.wm(-1112994355) + Settings.Zzzqa_Srw_Urzadzenie + StringTable.wm(-1112994349)
                     + ColumnNames.DeviceColumns.UzNazwa + StringTable.wm(-1112994966) + SqlEscape.s(this.nameEdit.Text) + StringTable.wm(-1112994948)
@@ -358,7 +358,7 @@ public sealed class DeviceEditForm : FrmStandart
             + ColumnNames.DeviceColumns.UzNrSeryjny + StringTable.wm(-1112994966) + SqlEscape.s(this.SerialNumberEdit.Text)
             + StringTable.wm(-1112982419)
             + ColumnNames.DeviceColumns.UzDataProdukcji + StringTable.wm(-1112994966) + SqlEscape.d(this.productionDateEdit.DateTime)
-            + (frmEditType != FormMode.modyfikacja
+            + (frmEditType != FormMode.Edycja
                 ? string.Empty
                 : StringTable.wm(-1112982419) + ColumnNames.DeviceColumns.UzId + StringTable.wm(-1112981991) + SqlEscape.s(strIdUrzadzenia_edit));
 

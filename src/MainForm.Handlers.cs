@@ -297,7 +297,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             return;
         }
 
-        using (TextSnippetForm formatka = new TextSnippetForm(FormMode.Zmiana, wiersz[ColumnNames.OrderColumns.ZcOpisNaprawy.ToString()].ToString(),
+        using (TextSnippetForm formatka = new TextSnippetForm(FormMode.Edycja, wiersz[ColumnNames.OrderColumns.ZcOpisNaprawy.ToString()].ToString(),
             eTypTekstow.Diagnoza, (int)eParamDiagnozy.OpisNaprawy))
         {
             if (formatka.ShowDialog(this) == DialogResult.OK)

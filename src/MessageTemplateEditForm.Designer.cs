@@ -41,7 +41,7 @@ public sealed partial class MessageTemplateEditForm
     private DevExpress.XtraBars.BarSubItem barSubItem15;
     DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider dXValidationProvider1;
     DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider dXValidationProvider3;
-    private FormMode tryb = FormMode.kNowy;
+    private FormMode tryb = FormMode.Dodawanie;
     private string szId = "0";
     private System.ComponentModel.IContainer components = null;
 

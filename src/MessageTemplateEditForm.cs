@@ -40,13 +40,13 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
     this.Text = EnumLabels2.SourceTableLabel(Settings.Zzzqa_Srw_Szablony) + " - ";
     switch (tryb)
     {
-      case FormMode.kNowy:
+      case FormMode.Dodawanie:
         this.Text += "Nowy";
         this.Icon = ImageResources.GetIcon1();
         break;
-      case FormMode.kModyfikacja:
-      case FormMode.kKopia:
-        bool isModyfikacja = tryb == FormMode.kModyfikacja;
+      case FormMode.Edycja:
+      case FormMode.Kopiowanie:
+        bool isModyfikacja = tryb == FormMode.Edycja;
 
         if (isModyfikacja)
         {
@@ -147,8 +147,8 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
         string tresc = "";
         switch (tryb)
         {
-          case FormMode.kNowy:
-          case FormMode.kKopia:
+          case FormMode.Dodawanie:
+          case FormMode.Kopiowanie:
             tresc = chHtml.Checked ? rHtml.rtf.RtfText : rHtml.rtf.Text;
             sql = "INSERT INTO [" + Settings.Zzzqa_Srw_Szablony + "] " +
               "(" + ColumnNames.ListColumns.SzNazwa + "," + 
@@ -165,7 +165,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
               "" + Pelmeto.Utils.SqlEscape.b(chHtml.Checked) + ")";
             e.Cancel = !MsSqlU.ExeCom(sql);
             break;
-          case FormMode.kModyfikacja:
+          case FormMode.Edycja:
             string rtf = chHtml.Checked ? rHtml.rtf.RtfText : rHtml.rtf.Text;
             sql = "UPDATE [" + Settings.Zzzqa_Srw_Szablony + "] " +
              "SET " + ColumnNames.ListColumns.SzNazwa + "=" + Pelmeto.Utils.SqlEscape.s(this.eNazwaSz.Text) +
@@ -186,7 +186,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
   private bool SprawdzNazwaSzablonu()
   {
     string sql = "SELECT " + ColumnNames.ListColumns.SzId + " FROM [" + Settings.Zzzqa_Srw_Szablony + "] WHERE " + ColumnNames.ListColumns.SzNazwa + "=" + Pelmeto.Utils.SqlEscape.s(eNazwaSz.Text) +
-    " AND " + ColumnNames.ListColumns.SzTypWiad + "=" + (cTyp.SelectedIndex + 1) + "" + (tryb == FormMode.kModyfikacja ? " AND " + ColumnNames.ListColumns.SzId + "<>" + Pelmeto.Utils.SqlEscape.s(szId) + "" : "");
+    " AND " + ColumnNames.ListColumns.SzTypWiad + "=" + (cTyp.SelectedIndex + 1) + "" + (tryb == FormMode.Edycja ? " AND " + ColumnNames.ListColumns.SzId + "<>" + Pelmeto.Utils.SqlEscape.s(szId) + "" : "");
 
     System.Data.DataTable tb = MsSqlU.ExeComToDataTable(sql);
     return tb.Rows.Count == 0;

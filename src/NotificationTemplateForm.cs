@@ -30,7 +30,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
     public TextEdit NameEdit;
     public LabelControl NameLabel;
     private DXValidationProvider dxVal;
-    private FormMode _JakaFormatka = FormMode.Nowa;        
+    private FormMode _JakaFormatka = FormMode.Dodawanie;        
     private string IDAktualny = "-1";
 
     public LabelControl EventLabel;        
@@ -54,7 +54,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
         VrNiePuste vr = new VrNiePuste();
         dxVal.SetValidationRule(NameEdit, vr);
 
-        NameUniqueRule vr2 = new NameUniqueRule(ugt.NieUstNaz, (_JakaFormatka == FormMode.Edit) ? IDAktualny : "-1");
+        NameUniqueRule vr2 = new NameUniqueRule(ugt.NieUstNaz, (_JakaFormatka == FormMode.Edycja) ? IDAktualny : "-1");
         dxVal.SetValidationRule(NameEdit, vr2);
 
         RequiredLookUpRule vr3 = new RequiredLookUpRule(ugt.NieUstNaz, cheWysylajEmail);
@@ -103,13 +103,13 @@ public sealed partial class NotificationTemplateForm : FrmStandart
         this.Text = EnumLabels2.SourceTableLabel(Settings.Zzzqa_Srw_SlZlStatus) + z.Status_F;
         switch (_JakaFormatka)
         {
-            case FormMode.Nowa:
+            case FormMode.Dodawanie:
                 this.Text += z.Nowy_F;
                 this.Icon = ImageResources.GetIcon1();
                 break;
-            case FormMode.Edit:
-            case FormMode.Kopia:
-                if (_JakaFormatka == FormMode.Edit)
+            case FormMode.Edycja:
+            case FormMode.Kopiowanie:
+                if (_JakaFormatka == FormMode.Edycja)
                 {
                     this.Text += z.Edycja_F;
                     this.Icon = ImageResources.GetIcon2();
@@ -149,8 +149,8 @@ public sealed partial class NotificationTemplateForm : FrmStandart
 
                 switch (_JakaFormatka)
                 {
-                    case FormMode.Nowa:
-                    case FormMode.Kopia:
+                    case FormMode.Dodawanie:
+                    case FormMode.Kopiowanie:
                         unitSql = string.Concat(
                     "INSERT INTO ",Settings.Zzzqa_Srw_SlZlStatus," (",
                         ColumnNames.StatusEventColumns.SsNazwa,",",
@@ -169,7 +169,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
                         e.Cancel = !(Pelmeto.Utils.MsSqlU.ExeCom(unitSql));
 
                         break;
-                    case FormMode.Edit:
+                    case FormMode.Edycja:
                         unitSql = string.Concat(
                             "UPDATE ",Settings.Zzzqa_Srw_SlZlStatus, " SET ",
                             ColumnNames.StatusEventColumns.SsNazwa, "=", SqlEscape.s(NameEdit.Text), ",",

@@ -254,13 +254,13 @@ public sealed class TextSnippetForm: XtraForm
 		this.Text = "SynoFen - ";
 		switch (yoTermin)
 		{
-			case FormMode.Nowy:
+			case FormMode.Dodawanie:
 				this.Text = this.Text + "Dodawanie Zapytania";
 				this.Icon = ImageResources.GetIcon1();
 				break;
-			case FormMode.Zmiana:
+			case FormMode.Edycja:
 			case FormMode.Odpowiedz:
-				if (yoTermin == FormMode.Zmiana)
+				if (yoTermin == FormMode.Edycja)
 				{
 					this.Text = this.Text + "Zmiana Opisu Zapytania";
 					this.Icon = ImageResources.GetIcon2();
@@ -310,7 +310,7 @@ public sealed class TextSnippetForm: XtraForm
 	PanelControl _panel_Content;
 	private System.Windows.Forms.HelpProvider _helpProvider;
 	private System.ComponentModel.IContainer components = null;
-	FormMode yoTermin = FormMode.Nowy;
+	FormMode yoTermin = FormMode.Dodawanie;
 	Pelmeto.eTypTekstow yoTypTekstow = eTypTekstow.Diagnoza;
 	private int yoPrKod;
 }

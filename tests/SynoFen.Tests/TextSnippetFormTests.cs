@@ -15,7 +15,7 @@ namespace SynoFen.Tests
         {
             TestDb.Reset();
             TestDb.Exec("insert into Zzzqa_Srw_SlTekstow (TsTyp, TsIdPola, TsOpis) values (1, 1, 'Wymiana zasilacza'), (1, 1, 'Czyszczenie'), (1, 2, 'Gotówka')");
-            using (TextSnippetForm form = new TextSnippetForm(FormMode.Zmiana, "Opis: ", eTypTekstow.Diagnoza, (int)eParamDiagnozy.OpisNaprawy))
+            using (TextSnippetForm form = new TextSnippetForm(FormMode.Edycja, "Opis: ", eTypTekstow.Diagnoza, (int)eParamDiagnozy.OpisNaprawy))
             {
                 form.Show();
                 BarSubItem menu = TestDb.Get<BarSubItem>(form, "_bic_StandardoweTeksty");

@@ -8,17 +8,6 @@ namespace Pelmeto.Utils
         Dodawanie,
         Edycja,
         Kopiowanie,
-        Odpowiedz,
-        dodawanie = Dodawanie,
-        Nowa = Dodawanie,
-        Nowy = Dodawanie,
-        kNowy = Dodawanie,
-        modyfikacja = Edycja,
-        Edit = Edycja,
-        Zmiana = Edycja,
-        kModyfikacja = Edycja,
-        kopiowanie = Kopiowanie,
-        Kopia = Kopiowanie,
-        kKopia = Kopiowanie
+        Odpowiedz
     }
 }
