@@ -233,7 +233,7 @@ public sealed class DeviceEditForm : FrmStandart
     {
         SetValidation();
         this.productionDateEdit.DateTime = DateTime.Today;
-        this.Text = EnumLabels2.SourceTableLabel(Settings.Zzzqa_Srw_Urzadzenie) + StringTable.wm(-1112982865);
+        this.Text = EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_Urzadzenie) + StringTable.wm(-1112982865);
         switch (frmEditType)
         {
             case FormMode.Dodawanie:

@@ -1,4 +1,4 @@
-public sealed class EnumLabels
+public sealed partial class EnumLabels
 {
   public static string GetModeText(DisplayMode b)
   {

@@ -48,7 +48,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             widokWeryfikatora = false;
             mainGrid.Visible = true;
             mainGrid.BringToFront();
-            companyLabel.Text = EnumLabels2.SourceTableLabel(view);
+            companyLabel.Text = EnumLabels.SourceTableLabel(view);
         }
         catch (Exception ex)
         {
@@ -60,7 +60,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
     {
         Settings view = (Settings)Enum.Parse(typeof(Settings), value);
         ShowView(view);
-        return EnumLabels2.SourceTableLabel(view);
+        return EnumLabels.SourceTableLabel(view);
     }
 
     private void PokazWeryfikator()
@@ -545,7 +545,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             int id = ZaznaczoneZlecenie();
             if (id >= 0)
             {
-                new RepairOrderReport2(id).ShowPreview();
+                new RepairOfferReport(id).ShowPreview();
             }
         }
         catch (Exception ex)
@@ -564,7 +564,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
                 return;
             }
 
-            RepairOrderReport2 raport = new RepairOrderReport2(id);
+            RepairOfferReport raport = new RepairOfferReport(id);
             using (SaveFileDialog okno = new SaveFileDialog())
             {
                 okno.Filter = "Pliki PDF (*.pdf)|*.pdf";

@@ -37,7 +37,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
   {
     this.cTyp.SelectedIndex = this.cbPriorytet.SelectedIndex = 0;
     this.barEditItem1.EditValue = WYSYLANIE_EMAIL;
-    this.Text = EnumLabels2.SourceTableLabel(Settings.Zzzqa_Srw_Szablony) + " - ";
+    this.Text = EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_Szablony) + " - ";
     switch (tryb)
     {
       case FormMode.Dodawanie:
@@ -86,14 +86,14 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
   {
     for (ColumnNames.CustomerAddress ad = ColumnNames.CustomerAddress.adr_NazwaPelna; ad <= ColumnNames.CustomerAddress.adr_NrKontaryktuTel; ad++)
     {
-      BarButtonItem barbutnow = new BarButtonItem(barManager1, EnumLabels2.SourceTableLabel(Settings.kh__Kontrahent) + " - " + ColumnNames.xe(ad));
+      BarButtonItem barbutnow = new BarButtonItem(barManager1, EnumLabels.SourceTableLabel(Settings.kh__Kontrahent) + " - " + ColumnNames.xe(ad));
       barbutnow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSz_ItemClick);
       barSubItem9.ItemLinks.Add(barbutnow);
     }
 
     for (ColumnNames.OrderColumns ad = ColumnNames.OrderColumns.ZcNumer; ad <= ColumnNames.OrderColumns.ZcWielotemat; ad++)
     {
-      BarButtonItem barbutnow = new BarButtonItem(barManager1, EnumLabels2.SourceTableLabel(Settings.Zzzqa_Srw_Zlecenie) + " - " + ColumnNames.xe(ad));
+      BarButtonItem barbutnow = new BarButtonItem(barManager1, EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_Zlecenie) + " - " + ColumnNames.xe(ad));
       barbutnow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSz_ItemClick);
       barSubItem1.ItemLinks.Add(barbutnow);
     }

@@ -70,7 +70,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
         //zdarzenia systemowe
         foreach (Pelmeto.eZdarzenie _levZdarzenie in Enum.GetValues(typeof(Pelmeto.eZdarzenie)))
         {                
-            ImageComboBoxEdit1.Properties.Items.Add(new ImageComboBoxItem(EnumLabels2.EventLabel(_levZdarzenie), (int)_levZdarzenie, (-1)));                
+            ImageComboBoxEdit1.Properties.Items.Add(new ImageComboBoxItem(EnumLabels.EventLabel(_levZdarzenie), (int)_levZdarzenie, (-1)));                
         }            
         ImageComboBoxEdit1.EditValue = 0;// default
 
@@ -100,7 +100,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
         lkeSmsSzablon.ItemIndex = 0;
         
         // tytuł                        
-        this.Text = EnumLabels2.SourceTableLabel(Settings.Zzzqa_Srw_SlZlStatus) + z.Status_F;
+        this.Text = EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_SlZlStatus) + z.Status_F;
         switch (_JakaFormatka)
         {
             case FormMode.Dodawanie:

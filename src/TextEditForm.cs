@@ -52,7 +52,7 @@ public sealed class TextEditForm : FrmStandart
 
         foreach (eTypTekstow eElement in Enum.GetValues(typeof(eTypTekstow)))
             ieTypTekstu.Properties.Items.Add(
-                new ImageComboBoxItem(EnumLabels2.TextTypeLabel(eElement), (int)eElement, -1));
+                new ImageComboBoxItem(EnumLabels.TextTypeLabel(eElement), (int)eElement, -1));
 
         ieTypTekstu.EditValue = 0;
     }
@@ -108,7 +108,7 @@ public sealed class TextEditForm : FrmStandart
     /// <param name="e"></param>
     private void ladujaDaneWOkne(object sender, EventArgs e)
     {
-        this.Text = EnumLabels2.SourceTableLabel(Settings.Zzzqa_Srw_SlTekstow) + " - ";
+        this.Text = EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_SlTekstow) + " - ";
         string strKwerenda;
         switch (eTrybJegoUruchomienia)
         {
@@ -206,7 +206,7 @@ public sealed class TextEditForm : FrmStandart
         {
             foreach (eParamDiagnozy eElement in Enum.GetValues(typeof(eParamDiagnozy)))
             {
-                ieIdPola.Properties.Items.Add(new ImageComboBoxItem(EnumLabels2.DiagnosisParamLabel(eElement), (int)eElement, -1));
+                ieIdPola.Properties.Items.Add(new ImageComboBoxItem(EnumLabels.DiagnosisParamLabel(eElement), (int)eElement, -1));
             }
             ieIdPola.EditValue = 0;
         }
@@ -215,7 +215,7 @@ public sealed class TextEditForm : FrmStandart
             {
                 foreach (eParamRealizacji eElement in Enum.GetValues(typeof(eParamRealizacji)))
                 {
-                    ieIdPola.Properties.Items.Add(new ImageComboBoxItem(EnumLabels2.RealizationParamLabel(eElement), (int)eElement, -1));
+                    ieIdPola.Properties.Items.Add(new ImageComboBoxItem(EnumLabels.RealizationParamLabel(eElement), (int)eElement, -1));
                 }
                 ieIdPola.EditValue = 0;
             }

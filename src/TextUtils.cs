@@ -14,7 +14,7 @@ static class TextUtils
 
     private static string Pole(Settings tabela, Enum kolumna)
     {
-        return "<" + EnumLabels2.SourceTableLabel(tabela) + " - " + ColumnNames.xe(kolumna) + ">";
+        return "<" + EnumLabels.SourceTableLabel(tabela) + " - " + ColumnNames.xe(kolumna) + ">";
     }
 
     private static List<string> PolaSzablonu()

@@ -59,7 +59,7 @@ namespace SynoFen.Tests
         public void OfferShowsEstimateAndDiagnosisTextsAndExportsToPdf()
         {
             AddOrder();
-            RepairOrderReport2 report = new RepairOrderReport2(7);
+            RepairOfferReport report = new RepairOfferReport(7);
             string text = Content(report);
             Assert.Equal("Oferta ZL-7-2013", report.DisplayName);
             Assert.Contains("Jan Kowalski Serwis\nul. Długa 1\nWarszawa".Replace("\n", Environment.NewLine), text);

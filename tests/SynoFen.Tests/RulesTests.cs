@@ -44,14 +44,14 @@ namespace SynoFen.Tests
             foreach (efTypWiad t in Enum.GetValues(typeof(efTypWiad))) Assert.NotEmpty(EnumLabels.GetChannelText(t));
             Assert.Equal("Księga przychodów", EnumLabels.GetStatusText(StatusCode.brWydrukKsiegaPrzychodow));
             Assert.Equal("Wszystkie", EnumLabels.GetStatusText(StatusCode.Szablon));
-            string[] diagnosis = Enum.GetValues(typeof(eParamDiagnozy)).Cast<eParamDiagnozy>().Select(EnumLabels2.DiagnosisParamLabel).ToArray();
+            string[] diagnosis = Enum.GetValues(typeof(eParamDiagnozy)).Cast<eParamDiagnozy>().Select(EnumLabels.DiagnosisParamLabel).ToArray();
             Assert.DoesNotContain("", diagnosis);
             Assert.Equal(diagnosis.Length, diagnosis.Distinct().Count());
-            foreach (eParamRealizacji p in Enum.GetValues(typeof(eParamRealizacji))) Assert.NotEmpty(EnumLabels2.RealizationParamLabel(p));
-            foreach (eTypTekstow p in Enum.GetValues(typeof(eTypTekstow))) Assert.NotEmpty(EnumLabels2.TextTypeLabel(p));
-            foreach (eZdarzenie p in Enum.GetValues(typeof(eZdarzenie))) Assert.NotEmpty(EnumLabels2.EventLabel(p));
-            Assert.Equal("Wszystkie", EnumLabels2.DiagnosisParamLabelOrAll(eParamDiagnozy.NieWybrano));
-            Assert.Equal("Ustawienia", EnumLabels2.SourceTableLabel(global::Settings.Zzzqa_Wer_Ustawienia));
+            foreach (eParamRealizacji p in Enum.GetValues(typeof(eParamRealizacji))) Assert.NotEmpty(EnumLabels.RealizationParamLabel(p));
+            foreach (eTypTekstow p in Enum.GetValues(typeof(eTypTekstow))) Assert.NotEmpty(EnumLabels.TextTypeLabel(p));
+            foreach (eZdarzenie p in Enum.GetValues(typeof(eZdarzenie))) Assert.NotEmpty(EnumLabels.EventLabel(p));
+            Assert.Equal("Wszystkie", EnumLabels.DiagnosisParamLabelOrAll(eParamDiagnozy.NieWybrano));
+            Assert.Equal("Ustawienia", EnumLabels.SourceTableLabel(global::Settings.Zzzqa_Wer_Ustawienia));
         }
 
         [Fact]

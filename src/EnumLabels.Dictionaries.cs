@@ -1,7 +1,7 @@
 using System.Net.Mail;
 using Pelmeto;
 
-public sealed class EnumLabels2
+public sealed partial class EnumLabels
 {
     public static string TextTypeLabel(eTypTekstow typTxt)
     {

@@ -9,14 +9,14 @@ using Pelmeto.Utils;
 using Pelmeto;
 
 
-public sealed class RepairOrderReport2 : Report0
+public sealed class RepairOfferReport : Report0
 {
     private ReportHeaderBand ReportHeader;
     private XRPictureBox xrPictureBox1;
 
     private System.ComponentModel.IContainer components = null;
 
-    public RepairOrderReport2(int iD)
+    public RepairOfferReport(int iD)
 	{
         InitializeComponent();
 
@@ -159,7 +159,7 @@ public sealed class RepairOrderReport2 : Report0
         {
             if (dr4[ColumnNames.DescriptionColumns.TeOpis.ToString()].ToString().Trim().Length > 0)
             {
-                addText(ref tabelaGlowna, (licznik++) + StringTable.wm(-1112984466) + EnumLabels2.DiagnosisParamLabel((eParamDiagnozy)dr4[ColumnNames.DescriptionColumns.TeIdPola.ToString()]) + StringTable.wm(-1112984463), FontStyle.Bold, paddingNaglowek);
+                addText(ref tabelaGlowna, (licznik++) + StringTable.wm(-1112984466) + EnumLabels.DiagnosisParamLabel((eParamDiagnozy)dr4[ColumnNames.DescriptionColumns.TeIdPola.ToString()]) + StringTable.wm(-1112984463), FontStyle.Bold, paddingNaglowek);
                 addText(ref tabelaGlowna, dr4[ColumnNames.DescriptionColumns.TeOpis.ToString()].ToString(), paddingTekst);
             }
         }
@@ -354,7 +354,7 @@ public sealed class RepairOrderReport2 : Report0
 
     private void InitializeComponent()
     {
-        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RepairOrderReport2));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RepairOfferReport));
         this.ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
         this.xrPictureBox1 = new DevExpress.XtraReports.UI.XRPictureBox();
         ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
@@ -406,7 +406,7 @@ public sealed class RepairOrderReport2 : Report0
         this.xrPictureBox1.SizeF = new System.Drawing.SizeF(1751F, 275.1666F);
         this.xrPictureBox1.Sizing = DevExpress.XtraPrinting.ImageSizeMode.Squeeze;
         // 
-        // RepairOrderReport2
+        // RepairOfferReport
         // 
         this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.Detail,
