@@ -118,7 +118,7 @@ public static class ColumnNames
     #endregion
 
     // Etykiety pól szablonów są w samym ASCII: RTF zapisuje inne litery jako sekwencje.
-    public static string xe(Enum kolumna)
+    public static string FieldLabel(Enum kolumna)
     {
         switch (kolumna.ToString())
         {

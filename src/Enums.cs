@@ -33,7 +33,7 @@ public enum fKontrahent
     fTelefon1
 }
 
-public static class z
+public static class FormTitle
 {
     public const string Status_F = " - ";
     public const string Nowy_F = "Nowy";

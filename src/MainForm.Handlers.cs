@@ -93,16 +93,6 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
     {
         dateFrom.Visible = dateTo.Visible = dateFromLabel2.Visible = dateToLabel2.Visible = widoczny;
     }
-
-    private void li()
-    {
-        PokazFiltr(true);
-    }
-
-    private void lj()
-    {
-        PokazFiltr(false);
-    }
     #endregion Widoki
 
     #region Formatka i polaczenie

@@ -23,12 +23,12 @@ public sealed partial class MainForm : QU.FrmStandart
 
     private void OnOpenLinkClick(object sender, NavBarLinkEventArgs e)
     {
-        li();
+        PokazFiltr(true);
     }
 
     private void OnCloseLinkClick(object sender, NavBarLinkEventArgs e)
     {
-        lj();
+        PokazFiltr(false);
     }
 
     private void OnItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -86,14 +86,14 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
   {
     for (ColumnNames.CustomerAddress ad = ColumnNames.CustomerAddress.adr_NazwaPelna; ad <= ColumnNames.CustomerAddress.adr_NrKontaryktuTel; ad++)
     {
-      BarButtonItem barbutnow = new BarButtonItem(barManager1, EnumLabels.SourceTableLabel(Settings.kh__Kontrahent) + " - " + ColumnNames.xe(ad));
+      BarButtonItem barbutnow = new BarButtonItem(barManager1, EnumLabels.SourceTableLabel(Settings.kh__Kontrahent) + " - " + ColumnNames.FieldLabel(ad));
       barbutnow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSz_ItemClick);
       barSubItem9.ItemLinks.Add(barbutnow);
     }
 
     for (ColumnNames.OrderColumns ad = ColumnNames.OrderColumns.ZcNumer; ad <= ColumnNames.OrderColumns.ZcWielotemat; ad++)
     {
-      BarButtonItem barbutnow = new BarButtonItem(barManager1, EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_Zlecenie) + " - " + ColumnNames.xe(ad));
+      BarButtonItem barbutnow = new BarButtonItem(barManager1, EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_Zlecenie) + " - " + ColumnNames.FieldLabel(ad));
       barbutnow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSz_ItemClick);
       barSubItem1.ItemLinks.Add(barbutnow);
     }
@@ -219,7 +219,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
   private bool SprawdzTemat()
   {
     bool ret = false;
-    ScanState wyn = TextUtils.xz(eTemat.Text);
+    ScanState wyn = TextUtils.FindUnclosedField(eTemat.Text);
     if (wyn.Index > -1)
     {
       DevExpress.XtraEditors.XtraMessageBox.Show(wyn.Buffer, "KOMUNIKAT", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -230,7 +230,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
 
     if (!ret)
     {
-      wyn = TextUtils.xz(rHtml.rtf.Text);
+      wyn = TextUtils.FindUnclosedField(rHtml.rtf.Text);
       if (wyn.Index > -1)
       {
         DevExpress.XtraEditors.XtraMessageBox.Show(wyn.Buffer, "KOMUNIKAT", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -244,7 +244,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
 
     if (!ret)
     {
-      wyn = TextUtils.vs(eTemat.Text, StatusCode.Szablon);
+      wyn = TextUtils.FindUnknownField(eTemat.Text, StatusCode.Szablon);
       if (wyn.Index > -1)
       {
         DevExpress.XtraEditors.XtraMessageBox.Show(wyn.Buffer, "KOMUNIKAT", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -256,7 +256,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
 
     if (!ret)
     {
-      wyn = TextUtils.vs(rHtml.rtf.Text, StatusCode.Szablon);
+      wyn = TextUtils.FindUnknownField(rHtml.rtf.Text, StatusCode.Szablon);
       if (wyn.Index > -1)
       {
         Pelmeto.Utils.MsgU.UwagaStandart(wyn.Buffer);
@@ -272,7 +272,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
     {
       if (chHtml.Checked)
       {
-        wyn = TextUtils.vs(rHtml.rtf.Text, rHtml.rtf.RtfText);
+        wyn = TextUtils.FindSplitField(rHtml.rtf.Text, rHtml.rtf.RtfText);
         if (wyn.Index > -1)
         {
           Pelmeto.Utils.MsgU.UwagaStandart(wyn.Buffer);

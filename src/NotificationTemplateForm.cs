@@ -100,23 +100,23 @@ public sealed partial class NotificationTemplateForm : FrmStandart
         lkeSmsSzablon.ItemIndex = 0;
         
         // tytuł                        
-        this.Text = EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_SlZlStatus) + z.Status_F;
+        this.Text = EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_SlZlStatus) + FormTitle.Status_F;
         switch (_JakaFormatka)
         {
             case FormMode.Dodawanie:
-                this.Text += z.Nowy_F;
+                this.Text += FormTitle.Nowy_F;
                 this.Icon = ImageResources.GetIcon1();
                 break;
             case FormMode.Edycja:
             case FormMode.Kopiowanie:
                 if (_JakaFormatka == FormMode.Edycja)
                 {
-                    this.Text += z.Edycja_F;
+                    this.Text += FormTitle.Edycja_F;
                     this.Icon = ImageResources.GetIcon2();
                 }
                 else
                 {
-                    this.Text += z.Kopia_F;
+                    this.Text += FormTitle.Kopia_F;
                     this.Icon = ImageResources.GetIcon3();
                 }
                 

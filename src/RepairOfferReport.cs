@@ -258,13 +258,13 @@ public sealed class RepairOfferReport : Report0
 
         XRTableCell cell5 = new XRTableCell();
         cell5.Dpi = 254F;
-        cell5.Text = ColumnNames.xe(ColumnNames.EstimateColumns.WyIlosc);
+        cell5.Text = ColumnNames.FieldLabel(ColumnNames.EstimateColumns.WyIlosc);
         cell5.Weight = 2;
         wiersz_nagl.Cells.Add(cell5);
 
         XRTableCell cell6 = new XRTableCell();
         cell6.Dpi = 254F;
-        cell6.Text = ColumnNames.xe(ColumnNames.EstimateColumns.WyCenaNetto);
+        cell6.Text = ColumnNames.FieldLabel(ColumnNames.EstimateColumns.WyCenaNetto);
         cell6.Weight = 3.5;
         wiersz_nagl.Cells.Add(cell6);
 

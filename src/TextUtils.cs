@@ -14,7 +14,7 @@ static class TextUtils
 
     private static string Pole(Settings tabela, Enum kolumna)
     {
-        return "<" + EnumLabels.SourceTableLabel(tabela) + " - " + ColumnNames.xe(kolumna) + ">";
+        return "<" + EnumLabels.SourceTableLabel(tabela) + " - " + ColumnNames.FieldLabel(kolumna) + ">";
     }
 
     private static List<string> PolaSzablonu()
@@ -76,7 +76,7 @@ static class TextUtils
         return bufor.ToString();
     }
 
-    public static ScanState xz(string tekst)
+    public static ScanState FindUnclosedField(string tekst)
     {
         ScanState wynik = new ScanState();
         int poczatek = -1;
@@ -101,7 +101,7 @@ static class TextUtils
         return wynik;
     }
 
-    public static ScanState vs(string tekst, StatusCode rodzaj)
+    public static ScanState FindUnknownField(string tekst, StatusCode rodzaj)
     {
         ScanState wynik = new ScanState();
         List<string> pola = PolaSzablonu();
@@ -118,7 +118,7 @@ static class TextUtils
         return wynik;
     }
 
-    public static ScanState vs(string tekst, string rtf)
+    public static ScanState FindSplitField(string tekst, string rtf)
     {
         ScanState wynik = new ScanState();
         foreach (Match m in Regex.Matches(tekst, WZORZEC_POLA))

@@ -104,21 +104,21 @@ namespace SynoFen.Tests
         [Fact]
         public void UnclosedFieldIsFound()
         {
-            ScanState s = TextUtils.xz("Dzień dobry <Zlecenia - Numer pelny");
+            ScanState s = TextUtils.FindUnclosedField("Dzień dobry <Zlecenia - Numer pelny");
             Assert.Equal(12, s.Index);
             Assert.Equal(23, s.Offset);
             Assert.NotEmpty(s.Buffer);
-            s = TextUtils.xz("<a <Zlecenia - Numer>");
+            s = TextUtils.FindUnclosedField("<a <Zlecenia - Numer>");
             Assert.Equal(0, s.Index);
             Assert.Equal(3, s.Offset);
-            Assert.Equal(-1, TextUtils.xz("<a> i <b>, 3 > 2").Index);
+            Assert.Equal(-1, TextUtils.FindUnclosedField("<a> i <b>, 3 > 2").Index);
         }
 
         [Fact]
         public void UnknownFieldIsFound()
         {
-            Assert.Equal(-1, TextUtils.vs("<Kontrahent - Nazwa pelna>, <Zlecenia - Numer pelny>, <Zlecenia - Wielotematowe>", StatusCode.Szablon).Index);
-            ScanState s = TextUtils.vs("<Zlecenia - Numer> <Zlecenia - Nr>", StatusCode.Szablon);
+            Assert.Equal(-1, TextUtils.FindUnknownField("<Kontrahent - Nazwa pelna>, <Zlecenia - Numer pelny>, <Zlecenia - Wielotematowe>", StatusCode.Szablon).Index);
+            ScanState s = TextUtils.FindUnknownField("<Zlecenia - Numer> <Zlecenia - Nr>", StatusCode.Szablon);
             Assert.Equal(19, s.Index);
             Assert.Equal(15, s.Offset);
             Assert.Contains("<Zlecenia - Nr>", s.Buffer);
@@ -130,10 +130,10 @@ namespace SynoFen.Tests
             using (RichEditControl rtf = new RichEditControl())
             {
                 rtf.Text = "Pan <Kontrahent - Nazwa pelna>, zlecenie <Zlecenia - Numer pelny> <Zlecenia - Opis naprawy>";
-                Assert.Equal(-1, TextUtils.vs(rtf.Text, rtf.RtfText).Index);
+                Assert.Equal(-1, TextUtils.FindSplitField(rtf.Text, rtf.RtfText).Index);
                 rtf.Select(45, 6);
                 rtf.SelectionFont = new Font(rtf.Font, FontStyle.Bold);
-                ScanState s = TextUtils.vs(rtf.Text, rtf.RtfText);
+                ScanState s = TextUtils.FindSplitField(rtf.Text, rtf.RtfText);
                 Assert.Equal(41, s.Index);
                 Assert.Equal(24, s.Offset);
             }
