@@ -50,7 +50,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.restoreItem = new DevExpress.XtraBars.BarButtonItem();
             this.refreshItem = new DevExpress.XtraBars.BarButtonItem();
             this.toolsBar = new DevExpress.XtraBars.Bar();
-            this.userStatusItem = new DevExpress.XtraBars.BarStaticItem();
+            this.databaseStatusItem = new DevExpress.XtraBars.BarStaticItem();
             this.connectionStatusItem = new DevExpress.XtraBars.BarStaticItem();
             this.dateStatusItem = new DevExpress.XtraBars.BarStaticItem();
             this.barDockTop = new DevExpress.XtraBars.BarDockControl();
@@ -93,22 +93,22 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.comboLookupLabel = new DevExpress.XtraEditors.LabelControl();
             this.phoneLabel = new DevExpress.XtraEditors.LabelControl();
             this.addressLabel = new DevExpress.XtraEditors.LabelControl();
-            this.companyLabel = new DevExpress.XtraEditors.LabelControl();
+            this.viewTitleLabel = new DevExpress.XtraEditors.LabelControl();
             this.documentationLink = new DevExpress.XtraEditors.HyperLinkEdit();
             this.supportLink = new DevExpress.XtraEditors.HyperLinkEdit();
             this.navBar = new DevExpress.XtraNavBar.NavBarControl();
-            this.reportsGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.dailyReportItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.weeklyReportItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.monthlyReportItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.documentsGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.ordersNavItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.suppliersNavItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.receiversNavItem = new DevExpress.XtraNavBar.NavBarItem();
             this.homeNavItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.yearlyReportItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.customReportItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.summaryReportItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.detailReportItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.adminGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.usersItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.rolesItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.devicesNavItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.statusesNavItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.textsNavItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.templatesNavItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.toolsGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.showFiltersNavItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.hideFiltersNavItem = new DevExpress.XtraNavBar.NavBarItem();
             this.contractorLink = new DevExpress.XtraEditors.HyperLinkEdit();
             this.logoBox = new System.Windows.Forms.PictureBox();
             this.filterCombo = new DevExpress.XtraEditors.CheckedComboBoxEdit();
@@ -116,9 +116,9 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.statusLookUp = new DevExpress.XtraEditors.LookUpEdit();
             this.filterLabel = new DevExpress.XtraEditors.LabelControl();
             this.dateToLabel = new DevExpress.XtraEditors.LabelControl();
-            this.refreshButton = new DevExpress.XtraEditors.SimpleButton();
+            this.confirmButton = new DevExpress.XtraEditors.SimpleButton();
             this.filterPanel = new DevExpress.XtraEditors.PanelControl();
-            this.dateFromLabel = new DevExpress.XtraEditors.LabelControl();
+            this.resultLabel = new DevExpress.XtraEditors.LabelControl();
             this.inputMemo = new DevExpress.XtraEditors.MemoEdit();
             this.refreshTimer = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
@@ -174,7 +174,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.barManager.DockControls.Add(this.barDockRight);
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.userStatusItem,
+            this.databaseStatusItem,
             this.dateStatusItem,
             this.fileMenuItem,
             this.exitItem,
@@ -259,7 +259,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.sortItem.Id = 43;
             this.sortItem.LargeGlyph = ImageResources.GetBitmap53();
             this.sortItem.Name = "kplik_exit";
-            this.sortItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSortItemClick);
+            this.sortItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExitItemClick);
             // 
             // exportItem
             // 
@@ -268,7 +268,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.exportItem.Id = 14;
             this.exportItem.LargeGlyph = ImageResources.GetBitmap37();
             this.exportItem.Name = "kfiltry";
-            this.exportItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportItemClick);
+            this.exportItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFiltersItemClick);
             // 
             // pasteItem
             // 
@@ -277,14 +277,14 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.pasteItem.Id = 45;
             this.pasteItem.LargeGlyph = ImageResources.GetBitmap60();
             this.pasteItem.Name = "kprint";
-            this.pasteItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPasteItemClick);
+            this.pasteItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintItemClick);
             // 
             // logoutItem
             // 
             this.logoutItem.Caption = "Słownik Kartoteka Kontrahntów";
             this.logoutItem.Id = 55;
             this.logoutItem.Name = "menu_pokaż_kontrahenta";
-            this.logoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLogoutItemClick);
+            this.logoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCustomersItemClick);
             // 
             // trayAboutItem
             // 
@@ -293,7 +293,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.trayAboutItem.Id = 54;
             this.trayAboutItem.LargeGlyph = ImageResources.GetBitmap12();
             this.trayAboutItem.Name = "menu_pokaż_subiekta";
-            this.trayAboutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTrayAboutItemClick);
+            this.trayAboutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSubiektItemClick);
             // 
             // deleteItem
             // 
@@ -302,7 +302,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.deleteItem.Id = 37;
             this.deleteItem.LargeGlyph = ImageResources.GetBitmap34();
             this.deleteItem.Name = "kanuluj_wszytko";
-            this.deleteItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteItemClick);
+            this.deleteItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnClearAllItemClick);
             // 
             // trayHideItem
             // 
@@ -311,7 +311,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.trayHideItem.Id = 50;
             this.trayHideItem.LargeGlyph = ImageResources.GetBitmap4();
             this.trayHideItem.Name = "kaktualizacja";
-            this.trayHideItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTrayHideItemClick);
+            this.trayHideItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRefreshItemClick);
             // 
             // searchItem
             // 
@@ -320,7 +320,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.searchItem.Id = 41;
             this.searchItem.LargeGlyph = ImageResources.GetBitmap46();
             this.searchItem.Name = "kanuluj_element";
-            this.searchItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSearchItemClick);
+            this.searchItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnClearInputItemClick);
             // 
             // settingsItem
             // 
@@ -382,7 +382,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.newItem.Id = 35;
             this.newItem.Name = "kinfo_autor";
             this.newItem.Visibility = DevExpress.XtraBars.BarItemVisibility.OnlyInCustomizing;
-            this.newItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewItemClick);
+            this.newItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAboutItemClick);
             // 
             // editItem
             // 
@@ -409,7 +409,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.redoItem.Id = 48;
             this.redoItem.LargeGlyph = ImageResources.GetBitmap57();
             this.redoItem.Name = "k_help";
-            this.redoItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRedoItemClick);
+            this.redoItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAboutItemClick);
             // 
             // restoreItem
             // 
@@ -418,7 +418,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.restoreItem.Id = 33;
             this.restoreItem.LargeGlyph = ImageResources.GetBitmap9();
             this.restoreItem.Name = "kzapisz_plik";
-            this.restoreItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRestoreItemClick);
+            this.restoreItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOfferPdfItemClick);
             // 
             // refreshItem
             // 
@@ -437,7 +437,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.toolsBar.DockRow = 0;
             this.toolsBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
             this.toolsBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.userStatusItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.databaseStatusItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.connectionStatusItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.dateStatusItem)});
             this.toolsBar.OptionsBar.AllowQuickCustomization = false;
@@ -445,12 +445,12 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.toolsBar.OptionsBar.UseWholeRow = true;
             this.toolsBar.Text = "Status bar";
             // 
-            // userStatusItem
+            // databaseStatusItem
             // 
-            this.userStatusItem.Caption = "bbb";
-            this.userStatusItem.Id = 0;
-            this.userStatusItem.Name = "nportal";
-            this.userStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
+            this.databaseStatusItem.Caption = "bbb";
+            this.databaseStatusItem.Id = 0;
+            this.databaseStatusItem.Name = "nportal";
+            this.databaseStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
             // 
             // connectionStatusItem
             // 
@@ -528,7 +528,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             toolTipTitleItem3.Text = StringTable.wm(-1112992610);
             superToolTip3.Items.Add(toolTipTitleItem3);
             this.importItem.SuperTip = superToolTip3;
-            this.importItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportItemClick);
+            this.importItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFiltersItemClick);
             // 
             // backupItem
             // 
@@ -548,7 +548,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             toolTipTitleItem4.Text = "Zaczytaj WB";
             superToolTip4.Items.Add(toolTipTitleItem4);
             this.saveItem.SuperTip = superToolTip4;
-            this.saveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeleteItemClick);
+            this.saveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnClearAllItemClick);
             // 
             // cancelItem
             // 
@@ -571,7 +571,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             toolTipTitleItem6.Text = "Anuluj element";
             superToolTip6.Items.Add(toolTipTitleItem6);
             this.filterItem.SuperTip = superToolTip6;
-            this.filterItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSearchItemClick);
+            this.filterItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnClearInputItemClick);
             // 
             // copyItem
             // 
@@ -583,7 +583,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             toolTipTitleItem7.Text = "Wszystkie";
             superToolTip7.Items.Add(toolTipTitleItem7);
             this.copyItem.SuperTip = superToolTip7;
-            this.copyItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSortItemClick);
+            this.copyItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExitItemClick);
             // 
             // selectAllItem
             // 
@@ -595,7 +595,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             toolTipTitleItem8.Text = "Podłączony do bazy";
             superToolTip8.Items.Add(toolTipTitleItem8);
             this.selectAllItem.SuperTip = superToolTip8;
-            this.selectAllItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPasteItemClick);
+            this.selectAllItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrintItemClick);
             // 
             // trayRefreshItem
             // 
@@ -657,7 +657,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.helpLink2.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.helpLink2.Size = new System.Drawing.Size(34, 18);
             this.helpLink2.TabIndex = 40;
-            this.helpLink2.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnHelpLink2Open);
+            this.helpLink2.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnFirstRowLinkOpen);
             // 
             // orderLinkB
             // 
@@ -669,7 +669,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.orderLinkB.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.orderLinkB.Size = new System.Drawing.Size(82, 18);
             this.orderLinkB.TabIndex = 769;
-            this.orderLinkB.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnOrderLinkOpen);
+            this.orderLinkB.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnLastRowLinkOpen);
             // 
             // feedbackLink
             // 
@@ -682,7 +682,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.feedbackLink.Size = new System.Drawing.Size(89, 18);
             this.feedbackLink.TabIndex = 771;
             this.feedbackLink.Visible = false;
-            this.feedbackLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnFeedbackLinkOpen);
+            this.feedbackLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnPreviousPageLinkOpen);
             // 
             // licenseLink
             // 
@@ -694,7 +694,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.licenseLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.licenseLink.Size = new System.Drawing.Size(106, 18);
             this.licenseLink.TabIndex = 756;
-            this.licenseLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnLicenseLinkOpen);
+            this.licenseLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnNextPageLinkOpen);
             // 
             // contactLink
             // 
@@ -706,7 +706,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.contactLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.contactLink.Size = new System.Drawing.Size(37, 18);
             this.contactLink.TabIndex = 41;
-            this.contactLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnContactLinkOpen);
+            this.contactLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnNextRowLinkOpen);
             // 
             // forumLink
             // 
@@ -718,7 +718,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.forumLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.forumLink.Size = new System.Drawing.Size(36, 18);
             this.forumLink.TabIndex = 43;
-            this.forumLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnForumLinkOpen);
+            this.forumLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnPreviousRowLinkOpen);
             // 
             // helpLink
             // 
@@ -731,7 +731,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.helpLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.helpLink.Size = new System.Drawing.Size(67, 18);
             this.helpLink.TabIndex = 767;
-            this.helpLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnHelpLinkOpen);
+            this.helpLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnMiddleRowLinkOpen);
             // 
             // periodRadioGroup
             // 
@@ -810,7 +810,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.detailsLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.detailsLink.Size = new System.Drawing.Size(30, 18);
             this.detailsLink.TabIndex = 42;
-            this.detailsLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnDetailsLinkOpen);
+            this.detailsLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnOfferReportLinkOpen);
             // 
             // dateTo
             // 
@@ -885,14 +885,14 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.addressLabel.Text = "Szukaj słowa:";
             this.addressLabel.Visible = false;
             // 
-            // companyLabel
+            // viewTitleLabel
             // 
-            this.companyLabel.Appearance.Font = new System.Drawing.Font(StringTable.wm(-1112994687), 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.companyLabel.Location = new System.Drawing.Point(9, 6);
-            this.companyLabel.Name = "panelControl_do_by";
-            this.companyLabel.Size = new System.Drawing.Size(58, 25);
-            this.companyLabel.TabIndex = 747;
-            this.companyLabel.Text = "labelControl3";
+            this.viewTitleLabel.Appearance.Font = new System.Drawing.Font(StringTable.wm(-1112994687), 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.viewTitleLabel.Location = new System.Drawing.Point(9, 6);
+            this.viewTitleLabel.Name = "panelControl_do_by";
+            this.viewTitleLabel.Size = new System.Drawing.Size(58, 25);
+            this.viewTitleLabel.TabIndex = 747;
+            this.viewTitleLabel.Text = "labelControl3";
             // 
             // documentationLink
             // 
@@ -922,21 +922,21 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             // 
             // navBar
             // 
-            this.navBar.ActiveGroup = this.reportsGroup;
+            this.navBar.ActiveGroup = this.documentsGroup;
             this.navBar.Dock = System.Windows.Forms.DockStyle.Left;
             this.navBar.Groups.AddRange(new DevExpress.XtraNavBar.NavBarGroup[] {
-            this.reportsGroup,
-            this.adminGroup});
+            this.documentsGroup,
+            this.toolsGroup});
             this.navBar.Items.AddRange(new DevExpress.XtraNavBar.NavBarItem[] {
-            this.dailyReportItem,
-            this.weeklyReportItem,
-            this.monthlyReportItem,
-            this.customReportItem,
-            this.detailReportItem,
-            this.usersItem,
-            this.rolesItem,
-            this.summaryReportItem,
-            this.yearlyReportItem,
+            this.ordersNavItem,
+            this.suppliersNavItem,
+            this.receiversNavItem,
+            this.statusesNavItem,
+            this.templatesNavItem,
+            this.showFiltersNavItem,
+            this.hideFiltersNavItem,
+            this.textsNavItem,
+            this.devicesNavItem,
             this.homeNavItem});
             this.navBar.Location = new System.Drawing.Point(2, 2);
             this.navBar.Name = "navBarControl1";
@@ -946,43 +946,43 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.navBar.Text = "navBarControl1";
             this.navBar.Visible = false;
             // 
-            // reportsGroup
+            // documentsGroup
             // 
-            this.reportsGroup.Caption = "Dokumenty";
-            this.reportsGroup.Expanded = true;
-            this.reportsGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.reportsGroup.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.SmallIconsText;
-            this.reportsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.dailyReportItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.weeklyReportItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.monthlyReportItem),
+            this.documentsGroup.Caption = "Dokumenty";
+            this.documentsGroup.Expanded = true;
+            this.documentsGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.documentsGroup.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.SmallIconsText;
+            this.documentsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.ordersNavItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.suppliersNavItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.receiversNavItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.homeNavItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.yearlyReportItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.customReportItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.summaryReportItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.detailReportItem)});
-            this.reportsGroup.Name = "ngDokumenty";
+            new DevExpress.XtraNavBar.NavBarItemLink(this.devicesNavItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.statusesNavItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.textsNavItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.templatesNavItem)});
+            this.documentsGroup.Name = "ngDokumenty";
             // 
-            // dailyReportItem
+            // ordersNavItem
             // 
-            this.dailyReportItem.Caption = "Wszystkie";
-            this.dailyReportItem.LargeImage = ImageResources.GetBitmap53();
-            this.dailyReportItem.Name = "nigDokument";
-            this.dailyReportItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnDailyReportLinkClick);
+            this.ordersNavItem.Caption = "Wszystkie";
+            this.ordersNavItem.LargeImage = ImageResources.GetBitmap53();
+            this.ordersNavItem.Name = "nigDokument";
+            this.ordersNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnOrdersLinkClick);
             // 
-            // weeklyReportItem
+            // suppliersNavItem
             // 
-            this.weeklyReportItem.Caption = "Kartoteka Dostawcy";
-            this.weeklyReportItem.LargeImage = ImageResources.GetBitmap37();
-            this.weeklyReportItem.Name = "nigKartotekaDostawcy";
-            this.weeklyReportItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnWeeklyReportLinkClick);
+            this.suppliersNavItem.Caption = "Kartoteka Dostawcy";
+            this.suppliersNavItem.LargeImage = ImageResources.GetBitmap37();
+            this.suppliersNavItem.Name = "nigKartotekaDostawcy";
+            this.suppliersNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnCustomersLinkClick);
             // 
-            // monthlyReportItem
+            // receiversNavItem
             // 
-            this.monthlyReportItem.Caption = "Kartoteka Odbiorcy";
-            this.monthlyReportItem.LargeImage = ImageResources.GetBitmap60();
-            this.monthlyReportItem.Name = "nigKartotekaOdbiorcy";
-            this.monthlyReportItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnMonthlyReportLinkClick);
+            this.receiversNavItem.Caption = "Kartoteka Odbiorcy";
+            this.receiversNavItem.LargeImage = ImageResources.GetBitmap60();
+            this.receiversNavItem.Name = "nigKartotekaOdbiorcy";
+            this.receiversNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnCustomersLinkClick);
             // 
             // homeNavItem
             // 
@@ -990,58 +990,58 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.homeNavItem.Name = "nigProducenci";
             this.homeNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnHomeLinkClick);
             // 
-            // yearlyReportItem
+            // devicesNavItem
             // 
-            this.yearlyReportItem.Caption = "Kartoteka Towarowa";
-            this.yearlyReportItem.LargeImage = ImageResources.GetBitmap12();
-            this.yearlyReportItem.Name = "nigKartotekaTowarowa";
-            this.yearlyReportItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnYearlyReportLinkClick);
+            this.devicesNavItem.Caption = "Kartoteka Towarowa";
+            this.devicesNavItem.LargeImage = ImageResources.GetBitmap12();
+            this.devicesNavItem.Name = "nigKartotekaTowarowa";
+            this.devicesNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnDevicesLinkClick);
             // 
-            // customReportItem
+            // statusesNavItem
             // 
-            this.customReportItem.Caption = "Stany magazynowe";
-            this.customReportItem.LargeImage = ImageResources.GetBitmap34();
-            this.customReportItem.Name = "nigMagazyny";
-            this.customReportItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnCustomReportLinkClick);
+            this.statusesNavItem.Caption = "Stany magazynowe";
+            this.statusesNavItem.LargeImage = ImageResources.GetBitmap34();
+            this.statusesNavItem.Name = "nigMagazyny";
+            this.statusesNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnStatusesLinkClick);
             // 
-            // summaryReportItem
+            // textsNavItem
             // 
-            this.summaryReportItem.Caption = "Platności";
-            this.summaryReportItem.LargeImage = ImageResources.GetBitmap4();
-            this.summaryReportItem.Name = "nigPlatnosci";
-            this.summaryReportItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnTextsLinkClick);
+            this.textsNavItem.Caption = "Platności";
+            this.textsNavItem.LargeImage = ImageResources.GetBitmap4();
+            this.textsNavItem.Name = "nigPlatnosci";
+            this.textsNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnTextsLinkClick);
             // 
-            // detailReportItem
+            // templatesNavItem
             // 
-            this.detailReportItem.Caption = StringTable.wm(-1112995931);
-            this.detailReportItem.LargeImage = ImageResources.GetBitmap46();
-            this.detailReportItem.Name = StringTable.wm(-1112993054);
-            this.detailReportItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnTemplatesLinkClick);
+            this.templatesNavItem.Caption = StringTable.wm(-1112995931);
+            this.templatesNavItem.LargeImage = ImageResources.GetBitmap46();
+            this.templatesNavItem.Name = StringTable.wm(-1112993054);
+            this.templatesNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnTemplatesLinkClick);
             // 
-            // adminGroup
+            // toolsGroup
             // 
-            this.adminGroup.Caption = "Narzędzia";
-            this.adminGroup.Expanded = true;
-            this.adminGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.adminGroup.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.SmallIconsText;
-            this.adminGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.usersItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.rolesItem)});
-            this.adminGroup.Name = "ngNarzedzia";
+            this.toolsGroup.Caption = "Narzędzia";
+            this.toolsGroup.Expanded = true;
+            this.toolsGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.toolsGroup.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.SmallIconsText;
+            this.toolsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.showFiltersNavItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.hideFiltersNavItem)});
+            this.toolsGroup.Name = "ngNarzedzia";
             // 
-            // usersItem
+            // showFiltersNavItem
             // 
-            this.usersItem.Caption = StringTable.wm(-1112993242);
-            this.usersItem.LargeImage = ImageResources.GetBitmap40();
-            this.usersItem.Name = "nigFiltry";
-            this.usersItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnOpenLinkClick);
+            this.showFiltersNavItem.Caption = StringTable.wm(-1112993242);
+            this.showFiltersNavItem.LargeImage = ImageResources.GetBitmap40();
+            this.showFiltersNavItem.Name = "nigFiltry";
+            this.showFiltersNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnShowFiltersLinkClick);
             // 
-            // rolesItem
+            // hideFiltersNavItem
             // 
-            this.rolesItem.Caption = StringTable.wm(-1112995783);
-            this.rolesItem.LargeImage = ImageResources.GetBitmap18();
-            this.rolesItem.Name = StringTable.wm(-1112993182);
-            this.rolesItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnCloseLinkClick);
+            this.hideFiltersNavItem.Caption = StringTable.wm(-1112995783);
+            this.hideFiltersNavItem.LargeImage = ImageResources.GetBitmap18();
+            this.hideFiltersNavItem.Name = StringTable.wm(-1112993182);
+            this.hideFiltersNavItem.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.OnHideFiltersLinkClick);
             // 
             // contractorLink
             // 
@@ -1126,23 +1126,23 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.dateToLabel.TabIndex = 781;
             this.dateToLabel.Text = "Informacje doatkowe:";
             // 
-            // refreshButton
+            // confirmButton
             // 
-            this.refreshButton.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.refreshButton.Appearance.Options.UseFont = true;
-            this.refreshButton.Location = new System.Drawing.Point(571, 149);
-            this.refreshButton.Name = "panelStatusWysylki";
-            this.refreshButton.Size = new System.Drawing.Size(102, 46);
-            this.refreshButton.TabIndex = 784;
-            this.refreshButton.Text = StringTable.wm(-1112986333);
-            this.refreshButton.Click += new System.EventHandler(this.RunSearch);
+            this.confirmButton.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.confirmButton.Appearance.Options.UseFont = true;
+            this.confirmButton.Location = new System.Drawing.Point(571, 149);
+            this.confirmButton.Name = "panelStatusWysylki";
+            this.confirmButton.Size = new System.Drawing.Size(102, 46);
+            this.confirmButton.TabIndex = 784;
+            this.confirmButton.Text = StringTable.wm(-1112986333);
+            this.confirmButton.Click += new System.EventHandler(this.ConfirmStatus);
             // 
             // filterPanel
             // 
-            this.filterPanel.Controls.Add(this.companyLabel);
+            this.filterPanel.Controls.Add(this.viewTitleLabel);
             this.filterPanel.Controls.Add(this.mainGrid);
-            this.filterPanel.Controls.Add(this.refreshButton);
-            this.filterPanel.Controls.Add(this.dateFromLabel);
+            this.filterPanel.Controls.Add(this.confirmButton);
+            this.filterPanel.Controls.Add(this.resultLabel);
             this.filterPanel.Controls.Add(this.dateToLabel);
             this.filterPanel.Controls.Add(this.filterLabel);
             this.filterPanel.Controls.Add(this.statusLookUp);
@@ -1179,15 +1179,15 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.filterPanel.Size = new System.Drawing.Size(838, 441);
             this.filterPanel.TabIndex = 762;
             // 
-            // dateFromLabel
+            // resultLabel
             // 
-            this.dateFromLabel.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.dateFromLabel.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(31)))), ((int)(((byte)(53)))));
-            this.dateFromLabel.Location = new System.Drawing.Point(216, 201);
-            this.dateFromLabel.Name = "panelControl_do";
-            this.dateFromLabel.Size = new System.Drawing.Size(245, 16);
-            this.dateFromLabel.TabIndex = 783;
-            this.dateFromLabel.Text = "Hurtownia";
+            this.resultLabel.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.resultLabel.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(31)))), ((int)(((byte)(53)))));
+            this.resultLabel.Location = new System.Drawing.Point(216, 201);
+            this.resultLabel.Name = "panelControl_do";
+            this.resultLabel.Size = new System.Drawing.Size(245, 16);
+            this.resultLabel.TabIndex = 783;
+            this.resultLabel.Text = "Hurtownia";
             // 
             // inputMemo
             // 

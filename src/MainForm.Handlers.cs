@@ -48,7 +48,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             widokWeryfikatora = false;
             mainGrid.Visible = true;
             mainGrid.BringToFront();
-            companyLabel.Text = EnumLabels.SourceTableLabel(view);
+            viewTitleLabel.Text = EnumLabels.SourceTableLabel(view);
         }
         catch (Exception ex)
         {
@@ -67,7 +67,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
     {
         widokWeryfikatora = true;
         mainGrid.Visible = false;
-        companyLabel.Text = Text;
+        viewTitleLabel.Text = Text;
     }
 
     private void WczytajStatusy()
@@ -105,7 +105,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             navBar.Visible = true;
             int lewa = navBar.Bounds.Right + 3;
             mainGrid.SetBounds(lewa, mainGrid.Top, mainGrid.Right - lewa, mainGrid.Height);
-            companyLabel.Left = lewa;
+            viewTitleLabel.Left = lewa;
             PokazWeryfikator();
         }
         catch (Exception ex)
@@ -163,7 +163,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
 
     private void SqlStateChange(object sender, StateChangeEventArgs e)
     {
-        userStatusItem.Caption = "Baza danych: " + MsSqlU.Connect.Database +
+        databaseStatusItem.Caption = "Baza danych: " + MsSqlU.Connect.Database +
             (e.CurrentState == ConnectionState.Open ? " (połączono)" : " (brak połączenia)");
     }
 
@@ -300,22 +300,22 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         }
     }
 
-    private void OnContextMenuItem1Click(object sender, EventArgs e)
+    private void OnAddMenuItemClick(object sender, EventArgs e)
     {
         OtworzFormatke(FormMode.Dodawanie);
     }
 
-    private void OnContextMenuItem2Click(object sender, EventArgs e)
+    private void OnEditMenuItemClick(object sender, EventArgs e)
     {
         OtworzFormatke(FormMode.Edycja);
     }
 
-    private void OnContextMenuItem3Click(object sender, EventArgs e)
+    private void OnCopyMenuItemClick(object sender, EventArgs e)
     {
         OtworzFormatke(FormMode.Kopiowanie);
     }
 
-    private void OnContextMenuItem4Click(object sender, EventArgs e)
+    private void OnDeleteMenuItemClick(object sender, EventArgs e)
     {
         try
         {
@@ -334,7 +334,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         }
     }
 
-    private void OnGridRowClickLink(object sender, RowCellClickEventArgs e)
+    private void OnGridRowCellClick(object sender, RowCellClickEventArgs e)
     {
         try
         {
@@ -389,22 +389,17 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
     #endregion Menu kontekstowe siatki
 
     #region Nawigacja
-    private void OnDailyReportLinkClick(object sender, NavBarLinkEventArgs e)
+    private void OnOrdersLinkClick(object sender, NavBarLinkEventArgs e)
     {
         ShowView(Settings.Zzzqa_Srw_Zlecenie);
     }
 
-    private void OnWeeklyReportLinkClick(object sender, NavBarLinkEventArgs e)
+    private void OnCustomersLinkClick(object sender, NavBarLinkEventArgs e)
     {
         ShowView(Settings.kh__Kontrahent);
     }
 
-    private void OnMonthlyReportLinkClick(object sender, NavBarLinkEventArgs e)
-    {
-        ShowView(Settings.kh__Kontrahent);
-    }
-
-    private void OnLogoutItemClick(object sender, ItemClickEventArgs e)
+    private void OnCustomersItemClick(object sender, ItemClickEventArgs e)
     {
         ShowView(Settings.kh__Kontrahent);
     }
@@ -414,12 +409,12 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         ShowView(Settings.kh__Kontrahent);
     }
 
-    private void OnYearlyReportLinkClick(object sender, NavBarLinkEventArgs e)
+    private void OnDevicesLinkClick(object sender, NavBarLinkEventArgs e)
     {
         ShowView(Settings.Zzzqa_Srw_Urzadzenie);
     }
 
-    private void OnCustomReportLinkClick(object sender, NavBarLinkEventArgs e)
+    private void OnStatusesLinkClick(object sender, NavBarLinkEventArgs e)
     {
         ShowView(Settings.Zzzqa_Srw_SlZlStatus);
     }
@@ -434,7 +429,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         PokazWeryfikator();
     }
 
-    private void OnExportItemClick(object sender, ItemClickEventArgs e)
+    private void OnFiltersItemClick(object sender, ItemClickEventArgs e)
     {
         PokazFiltr(!dateFrom.Visible);
     }
@@ -454,37 +449,37 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         }
     }
 
-    private void OnHelpLink2Open(object sender, OpenLinkEventArgs e)
+    private void OnFirstRowLinkOpen(object sender, OpenLinkEventArgs e)
     {
         Przesun(w => w.MoveFirst());
     }
 
-    private void OnOrderLinkOpen(object sender, OpenLinkEventArgs e)
+    private void OnLastRowLinkOpen(object sender, OpenLinkEventArgs e)
     {
         Przesun(w => w.MoveLast());
     }
 
-    private void OnContactLinkOpen(object sender, OpenLinkEventArgs e)
+    private void OnNextRowLinkOpen(object sender, OpenLinkEventArgs e)
     {
         Przesun(w => w.MoveNext());
     }
 
-    private void OnForumLinkOpen(object sender, OpenLinkEventArgs e)
+    private void OnPreviousRowLinkOpen(object sender, OpenLinkEventArgs e)
     {
         Przesun(w => w.MovePrev());
     }
 
-    private void OnHelpLinkOpen(object sender, OpenLinkEventArgs e)
+    private void OnMiddleRowLinkOpen(object sender, OpenLinkEventArgs e)
     {
         Przesun(w => w.FocusedRowHandle = w.RowCount / 2);
     }
 
-    private void OnFeedbackLinkOpen(object sender, OpenLinkEventArgs e)
+    private void OnPreviousPageLinkOpen(object sender, OpenLinkEventArgs e)
     {
         Przesun(w => w.MovePrevPage());
     }
 
-    private void OnLicenseLinkOpen(object sender, OpenLinkEventArgs e)
+    private void OnNextPageLinkOpen(object sender, OpenLinkEventArgs e)
     {
         Przesun(w => w.MoveNextPage());
     }
@@ -518,17 +513,12 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         }
     }
 
-    private void OnPasteItemClick(object sender, ItemClickEventArgs e)
-    {
-        PokazProtokol();
-    }
-
     private void OnPrintItemClick(object sender, ItemClickEventArgs e)
     {
         PokazProtokol();
     }
 
-    private void OnDetailsLinkOpen(object sender, OpenLinkEventArgs e)
+    private void OnOfferReportLinkOpen(object sender, OpenLinkEventArgs e)
     {
         try
         {
@@ -544,7 +534,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         }
     }
 
-    private void OnRestoreItemClick(object sender, ItemClickEventArgs e)
+    private void OnOfferPdfItemClick(object sender, ItemClickEventArgs e)
     {
         try
         {
@@ -573,11 +563,6 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
     #endregion Raporty
 
     #region Menu glowne
-    private void OnSortItemClick(object sender, ItemClickEventArgs e)
-    {
-        Application.Exit();
-    }
-
     private void OnExitItemClick(object sender, ItemClickEventArgs e)
     {
         Application.Exit();
@@ -598,12 +583,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         }
     }
 
-    private void OnRedoItemClick(object sender, ItemClickEventArgs e)
-    {
-        PokazOProgramie();
-    }
-
-    private void OnNewItemClick(object sender, ItemClickEventArgs e)
+    private void OnAboutItemClick(object sender, ItemClickEventArgs e)
     {
         PokazOProgramie();
     }
@@ -613,18 +593,13 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         PetlaProc(sender, e);
     }
 
-    private void OnTrayHideItemClick(object sender, ItemClickEventArgs e)
-    {
-        PetlaProc(sender, e);
-    }
-
-    private void OnDeleteItemClick(object sender, ItemClickEventArgs e)
+    private void OnClearAllItemClick(object sender, ItemClickEventArgs e)
     {
         try
         {
             inputMemo.Text = string.Empty;
             statusLookUp.ItemIndex = 0;
-            dateFromLabel.Text = string.Empty;
+            resultLabel.Text = string.Empty;
         }
         catch (Exception ex)
         {
@@ -632,7 +607,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         }
     }
 
-    private void OnSearchItemClick(object sender, ItemClickEventArgs e)
+    private void OnClearInputItemClick(object sender, ItemClickEventArgs e)
     {
         inputMemo.Text = string.Empty;
     }
@@ -642,7 +617,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         OtworzFormatke(FormMode.Edycja);
     }
 
-    private void OnTrayAboutItemClick(object sender, ItemClickEventArgs e)
+    private void OnSubiektItemClick(object sender, ItemClickEventArgs e)
     {
         try
         {

@@ -21,12 +21,12 @@ public sealed partial class MainForm : QU.FrmStandart
         ShowView(Settings.Zzzqa_Srw_Szablony);
     }
 
-    private void OnOpenLinkClick(object sender, NavBarLinkEventArgs e)
+    private void OnShowFiltersLinkClick(object sender, NavBarLinkEventArgs e)
     {
         PokazFiltr(true);
     }
 
-    private void OnCloseLinkClick(object sender, NavBarLinkEventArgs e)
+    private void OnHideFiltersLinkClick(object sender, NavBarLinkEventArgs e)
     {
         PokazFiltr(false);
     }
@@ -77,25 +77,25 @@ public sealed partial class MainForm : QU.FrmStandart
         }
     }
 
-    private void RunSearch(object sender, System.EventArgs e)
+    private void ConfirmStatus(object sender, System.EventArgs e)
     {
-        refreshButton.Enabled = false;
+        confirmButton.Enabled = false;
         inputMemo.Properties.ReadOnly = true;
         statusLookUp.Properties.ReadOnly = true;
         try
         {
             if (statusLookUp.ItemIndex < 1)
             {
-                dateFromLabel.Text = "Wybierz do czego należy wysłać.";
-                dateFromLabel.ForeColor = Color.OrangeRed;
+                resultLabel.Text = "Wybierz do czego należy wysłać.";
+                resultLabel.ForeColor = Color.OrangeRed;
             }
             else
             {
                 MatchCollection vsZliczba = Regex.Matches(inputMemo.Text.Trim(), "(?<ZlL>ZL-(?<ZlNr>\\w+)-(?<ZlR>\\d+))");
                 if (vsZliczba.Count == 0)
                 {
-                    dateFromLabel.Text = "Brak numeru pełnego ZL";
-                    dateFromLabel.ForeColor = Color.OrangeRed;
+                    resultLabel.Text = "Brak numeru pełnego ZL";
+                    resultLabel.ForeColor = Color.OrangeRed;
                 }
                 else
                 {
@@ -108,21 +108,21 @@ public sealed partial class MainForm : QU.FrmStandart
                     DataTable vtZplecenie = QU.MsSqlU.ExeComToDataTable(vsZlecenie);
                     if (vtZplecenie.Rows.Count == 0)
                     {
-                        dateFromLabel.Text = "Brak ZP w bazie danych: " + inputMemo.Text;
-                        dateFromLabel.ForeColor = Color.OrangeRed;
+                        resultLabel.Text = "Brak ZP w bazie danych: " + inputMemo.Text;
+                        resultLabel.ForeColor = Color.OrangeRed;
                     }
                     else
                     {
                         Pelmeto.OperationResult vsSt = SessionState.CreateStatusChange(vtZplecenie.Rows[0][ColumnNames.OrderColumns.ZcId.ToString()], statusLookUp.EditValue);
 
-                        dateFromLabel.Text = vsSt.Msg;
+                        resultLabel.Text = vsSt.Msg;
                         if (vsSt.Wynik)
                         {
-                            dateFromLabel.ForeColor = Color.Green;
+                            resultLabel.ForeColor = Color.Green;
                         }
                         else
                         {
-                            dateFromLabel.ForeColor = Color.OrangeRed;
+                            resultLabel.ForeColor = Color.OrangeRed;
                         }
                     }
                 }
@@ -133,7 +133,7 @@ public sealed partial class MainForm : QU.FrmStandart
             QU.MsgU.ErrorStandart(ex.Message);
         }
 
-        refreshButton.Enabled = true;
+        confirmButton.Enabled = true;
         inputMemo.Properties.ReadOnly = false;
         statusLookUp.Properties.ReadOnly = false;
     }
@@ -143,7 +143,7 @@ public sealed partial class MainForm : QU.FrmStandart
         if (e.KeyChar == (char)13)
         {
             e.Handled = true;
-            RunSearch(sender, e);
+            ConfirmStatus(sender, e);
 
             inputMemo.Focus();
         }

@@ -16,7 +16,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
     private DevExpress.XtraBars.BarDockControl barDockBottom;
     private DevExpress.XtraBars.BarDockControl barDockLeft;
     private DevExpress.XtraBars.BarDockControl barDockRight;
-    private DevExpress.XtraBars.BarStaticItem userStatusItem;
+    private DevExpress.XtraBars.BarStaticItem databaseStatusItem;
     private DevExpress.XtraBars.BarStaticItem dateStatusItem;
     private DevExpress.XtraBars.BarSubItem fileMenuItem;
     private DevExpress.XtraBars.BarButtonItem exitItem;
@@ -56,8 +56,8 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
     private DevExpress.XtraBars.BarButtonItem trayStatusItem;
     private DevExpress.XtraBars.BarButtonItem trayAboutItem;
     private DevExpress.XtraEditors.PanelControl filterPanel;
-    private DevExpress.XtraEditors.SimpleButton refreshButton;
-    private DevExpress.XtraEditors.LabelControl dateFromLabel;
+    private DevExpress.XtraEditors.SimpleButton confirmButton;
+    private DevExpress.XtraEditors.LabelControl resultLabel;
     private DevExpress.XtraEditors.LabelControl dateToLabel;
     private DevExpress.XtraEditors.LabelControl filterLabel;
     private DevExpress.XtraEditors.LookUpEdit statusLookUp;
@@ -66,20 +66,20 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
     private System.Windows.Forms.PictureBox logoBox;
     private DevExpress.XtraEditors.HyperLinkEdit contractorLink;
     private DevExpress.XtraNavBar.NavBarControl navBar;
-    private DevExpress.XtraNavBar.NavBarGroup reportsGroup;
-    private DevExpress.XtraNavBar.NavBarItem dailyReportItem;
-    private DevExpress.XtraNavBar.NavBarItem weeklyReportItem;
-    private DevExpress.XtraNavBar.NavBarItem monthlyReportItem;
-    private DevExpress.XtraNavBar.NavBarItem yearlyReportItem;
-    private DevExpress.XtraNavBar.NavBarItem customReportItem;
-    private DevExpress.XtraNavBar.NavBarItem summaryReportItem;
-    private DevExpress.XtraNavBar.NavBarItem detailReportItem;
-    private DevExpress.XtraNavBar.NavBarGroup adminGroup;
-    private DevExpress.XtraNavBar.NavBarItem usersItem;
-    private DevExpress.XtraNavBar.NavBarItem rolesItem;
+    private DevExpress.XtraNavBar.NavBarGroup documentsGroup;
+    private DevExpress.XtraNavBar.NavBarItem ordersNavItem;
+    private DevExpress.XtraNavBar.NavBarItem suppliersNavItem;
+    private DevExpress.XtraNavBar.NavBarItem receiversNavItem;
+    private DevExpress.XtraNavBar.NavBarItem devicesNavItem;
+    private DevExpress.XtraNavBar.NavBarItem statusesNavItem;
+    private DevExpress.XtraNavBar.NavBarItem textsNavItem;
+    private DevExpress.XtraNavBar.NavBarItem templatesNavItem;
+    private DevExpress.XtraNavBar.NavBarGroup toolsGroup;
+    private DevExpress.XtraNavBar.NavBarItem showFiltersNavItem;
+    private DevExpress.XtraNavBar.NavBarItem hideFiltersNavItem;
     private DevExpress.XtraEditors.HyperLinkEdit supportLink;
     private DevExpress.XtraEditors.HyperLinkEdit documentationLink;
-    private DevExpress.XtraEditors.LabelControl companyLabel;
+    private DevExpress.XtraEditors.LabelControl viewTitleLabel;
     private DevExpress.XtraEditors.LabelControl addressLabel;
     private DevExpress.XtraEditors.LabelControl phoneLabel;
     private DevExpress.XtraEditors.LabelControl comboLookupLabel;
@@ -122,10 +122,10 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
         refreshHandler = new RefreshCallback(ShowView);
 
         // init. menu
-        contextMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(StringTable.Get(-1112986400), new EventHandler(OnContextMenuItem1Click)));
-        contextMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(StringTable.Get(-1112986621), new EventHandler(OnContextMenuItem2Click)));
-        contextMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(StringTable.Get(-1112991943), new EventHandler(OnContextMenuItem3Click)));
-        contextMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(StringTable.Get(-1112986564), new EventHandler(OnContextMenuItem4Click)));
+        contextMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(StringTable.Get(-1112986400), new EventHandler(OnAddMenuItemClick)));
+        contextMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(StringTable.Get(-1112986621), new EventHandler(OnEditMenuItemClick)));
+        contextMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(StringTable.Get(-1112991943), new EventHandler(OnCopyMenuItemClick)));
+        contextMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem(StringTable.Get(-1112986564), new EventHandler(OnDeleteMenuItemClick)));
 
         try
         {
@@ -134,7 +134,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
 
             // init. grid
             gridView = ((DevExpress.XtraGrid.GridControl)mainGrid).MainView as DevExpress.XtraGrid.Views.Grid.GridView;
-            gridView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(OnGridRowClickLink);
+            gridView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(OnGridRowCellClick);
 
             detailView = new DevExpress.XtraGrid.Views.Grid.GridView();
             ((DevExpress.XtraGrid.GridControl)mainGrid).ViewCollection.Add(detailView);

@@ -23,7 +23,7 @@ namespace SynoFen.Tests
             input.Text = text;
             TestDb.Get<LookUpEdit>(form, "statusLookUp").EditValue = status;
             TestDb.Call(form, "OnInputKeyPress", input, new KeyPressEventArgs((char)13));
-            return TestDb.Get<LabelControl>(form, "dateFromLabel").Text;
+            return TestDb.Get<LabelControl>(form, "resultLabel").Text;
         }
 
         [Fact]
@@ -52,7 +52,7 @@ namespace SynoFen.Tests
                 TestDb.Exec("insert into Zzzqa_Srw_ZlStatus (StIdZlecenia, StIdStatus) values (7, 5)");
                 Assert.Equal("Status dla obejmy już jest w bazie danych. Nie będe dawał drugiego", Enter(form, "ZL-15-2012", 5));
                 Assert.Equal(1L, TestDb.Scalar("select count(*) from Zzzqa_Srw_ZlStatus"));
-                Assert.Equal(System.Drawing.Color.OrangeRed, TestDb.Get<LabelControl>(form, "dateFromLabel").ForeColor);
+                Assert.Equal(System.Drawing.Color.OrangeRed, TestDb.Get<LabelControl>(form, "resultLabel").ForeColor);
             }
         }
     }

@@ -29,10 +29,10 @@ namespace SynoFen.Tests
             AddDevices();
             using (MainForm form = Open())
             {
-                TestDb.Call(form, "OnYearlyReportLinkClick", null, null);
+                TestDb.Call(form, "OnDevicesLinkClick", null, null);
                 GridView view = TestDb.Get<GridView>(form, "gridView");
                 Assert.True(TestDb.Get<Control>(form, "mainGrid").Visible);
-                Assert.Equal("Urządzenia", TestDb.Get<LabelControl>(form, "companyLabel").Text);
+                Assert.Equal("Urządzenia", TestDb.Get<LabelControl>(form, "viewTitleLabel").Text);
                 Assert.Equal(2, view.RowCount);
                 Assert.Equal("Skaner", view.GetRowCellValue(1, "UzNazwa"));
                 Assert.Equal("SN-1", view.GetRowCellValue(0, "UzNrSeryjny"));
@@ -48,7 +48,7 @@ namespace SynoFen.Tests
                         "(7, 1, '2013-05-01 10:00:00'), (7, 2, '2013-05-02 10:00:00'), (8, 3, '2013-05-03 10:00:00')");
             using (MainForm form = Open())
             {
-                TestDb.Call(form, "OnDailyReportLinkClick", null, null);
+                TestDb.Call(form, "OnOrdersLinkClick", null, null);
                 GridView view = TestDb.Get<GridView>(form, "gridView");
                 GridView detail = TestDb.Get<GridView>(form, "detailView");
                 Assert.Equal(2, view.RowCount);
@@ -68,7 +68,7 @@ namespace SynoFen.Tests
             AddDevices();
             using (MainForm form = Open())
             {
-                TestDb.Call(form, "OnYearlyReportLinkClick", null, null);
+                TestDb.Call(form, "OnDevicesLinkClick", null, null);
                 GridView view = TestDb.Get<GridView>(form, "gridView");
                 view.FocusedRowHandle = 1;
                 DXPopupMenu menu = TestDb.Get<DXPopupMenu>(form, "contextMenu");
