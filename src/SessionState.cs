@@ -11,10 +11,10 @@ using DevExpress.XtraRichEdit;
 public sealed class SessionState : Pelmeto.Utils.GloU
 {
     public delegate void ChangingHandler(object o, ChangingEventArgs e);
-    private static DateTime gflt;
-    private static DateTime gfdt;
-    private static ChangingHandler GloaflDat;
-    private static ChangingHandler GloaflKal;
+    private static DateTime lastOpened;
+    private static DateTime selectedDate;
+    private static ChangingHandler lastOpenedHandlers;
+    private static ChangingHandler selectedDateHandlers;
 
     public static RichEditControl richEditor = new RichEditControl();
     public static string notes = string.Empty;
@@ -22,43 +22,43 @@ public sealed class SessionState : Pelmeto.Utils.GloU
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public static void AddLastOpenedHandler(ChangingHandler b)
     {
-        SessionState.GloaflDat = (ChangingHandler)System.Delegate.Combine(SessionState.GloaflDat, b);
+        SessionState.lastOpenedHandlers = (ChangingHandler)System.Delegate.Combine(SessionState.lastOpenedHandlers, b);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public static void RemoveLastOpenedHandler(ChangingHandler b)
     {
-        SessionState.GloaflDat = (ChangingHandler)System.Delegate.Remove(SessionState.GloaflDat, b);
+        SessionState.lastOpenedHandlers = (ChangingHandler)System.Delegate.Remove(SessionState.lastOpenedHandlers, b);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public static void AddSelectedDateHandler(ChangingHandler b)
     {
-        SessionState.GloaflKal = (ChangingHandler)System.Delegate.Combine(SessionState.GloaflKal, b);
+        SessionState.selectedDateHandlers = (ChangingHandler)System.Delegate.Combine(SessionState.selectedDateHandlers, b);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public static void RemoveSelectedDateHandler(ChangingHandler b)
     {
-        SessionState.GloaflKal = (ChangingHandler)System.Delegate.Remove(SessionState.GloaflKal, b);
+        SessionState.selectedDateHandlers = (ChangingHandler)System.Delegate.Remove(SessionState.selectedDateHandlers, b);
     }
 
     public static DateTime GetLastOpened()
     {
-        return gflt;
+        return lastOpened;
     }
 
     public static void SetLastOpened(DateTime value)
     {
-        if (gflt != value)
+        if (lastOpened != value)
         {
-            ChangingEventArgs e = new ChangingEventArgs(gflt, value);
-            gflt = value;
-            GloaflDat(null, e);
+            ChangingEventArgs e = new ChangingEventArgs(lastOpened, value);
+            lastOpened = value;
+            lastOpenedHandlers(null, e);
 
             string vsZapytanie =
                 @"update " + Settings.Zzzqa_Wer_Ustawienia + " set " +
-                @" " + ColumnNames.UserColumns.UsSprOstatnie + "=" + SqlEscape.d(gflt) +
+                @" " + ColumnNames.UserColumns.UsSprOstatnie + "=" + SqlEscape.d(lastOpened) +
                 " where " + ColumnNames.UserColumns.UsId + "=" + Ustawienia.UzytkownikId;
             MsSqlU.ExeCom(vsZapytanie);
         }
@@ -66,30 +66,30 @@ public sealed class SessionState : Pelmeto.Utils.GloU
 
     public static DateTime GetSelectedDate()
     {
-        return gfdt;
+        return selectedDate;
     }
 
     public static void SetSelectedDate(DateTime value)
     {
-        if (gfdt != value)
+        if (selectedDate != value)
         {
-            ChangingEventArgs e = new ChangingEventArgs(gfdt, value);
-            gfdt = value;
-            GloaflKal(null, e);
+            ChangingEventArgs e = new ChangingEventArgs(selectedDate, value);
+            selectedDate = value;
+            selectedDateHandlers(null, e);
         }
     }
 
-    public static Pelmeto.OperationResult CreateStatusChange(object f, object k)
+    public static Pelmeto.OperationResult CreateStatusChange(object idZlecenia, object idStatusu)
     {
-        return CreateStatusChange(f, k, System.DateTime.Now, string.Empty, true);
+        return CreateStatusChange(idZlecenia, idStatusu, System.DateTime.Now, string.Empty, true);
     }
 
-    public static Pelmeto.OperationResult CreateStatusChange(object f, object k, object data, object simport, object widoczny)
+    public static Pelmeto.OperationResult CreateStatusChange(object idZlecenia, object idStatusu, object data, object uwagi, object widoczny)
     {
         Pelmeto.OperationResult vsZm = new Pelmeto.OperationResult();
         string zap = "select " + ColumnNames.StatusColumns.StIdZlecenia + " from " + Settings.Zzzqa_Srw_ZlStatus +
-                       " where " + ColumnNames.StatusColumns.StIdZlecenia + "=" + SqlEscape.s(f) +
-                       " and " + ColumnNames.StatusColumns.StIdStatus + "=" + SqlEscape.s(k);
+                       " where " + ColumnNames.StatusColumns.StIdZlecenia + "=" + SqlEscape.s(idZlecenia) +
+                       " and " + ColumnNames.StatusColumns.StIdStatus + "=" + SqlEscape.s(idStatusu);
 
         DataTable vtZ = MsSqlU.ExeComToDataTable(zap);
 
@@ -104,10 +104,10 @@ public sealed class SessionState : Pelmeto.Utils.GloU
                  ColumnNames.StatusColumns.StUwagi + "," +
                  ColumnNames.StatusColumns.StWidocznyWww +
                  ")values(" +
-                 SqlEscape.s(f) + "," +
-                 SqlEscape.s(k) + "," +
+                 SqlEscape.s(idZlecenia) + "," +
+                 SqlEscape.s(idStatusu) + "," +
                  SqlEscape.d((DateTime)(data)) + "," +
-                 SqlEscape.s(simport) + "," +
+                 SqlEscape.s(uwagi) + "," +
                  SqlEscape.b((bool)(widoczny)) +
                  ")";
 
@@ -117,11 +117,11 @@ public sealed class SessionState : Pelmeto.Utils.GloU
                 vsZm.Msg = "Wpisano status do bazy danych.";
 
                 zap = "select * from " + Settings.Zzzqa_Srw_SlZlStatus +
-                      " where " + ColumnNames.StatusEventColumns.SsId + "=" + SqlEscape.s(k);
+                      " where " + ColumnNames.StatusEventColumns.SsId + "=" + SqlEscape.s(idStatusu);
                 DataRow vsSZ = MsSqlU.ExeComToDataRow(zap);
                 if ((bool)vsSZ[ColumnNames.StatusEventColumns.SsWysylajEmail.ToString()])
                 {
-                    MailSender.SendMail((int)vsSZ[ColumnNames.StatusEventColumns.SsIdSzablEmail.ToString()], f.ToString(), string.Empty);
+                    MailSender.SendMail((int)vsSZ[ColumnNames.StatusEventColumns.SsIdSzablEmail.ToString()], idZlecenia.ToString(), string.Empty);
                 }
             }
             else

@@ -17,13 +17,13 @@ public sealed class TextSnippetForm: XtraForm
 	{
 		InitializeComponent();
 	}
-	public TextSnippetForm(FormMode dUrTermin, string dDefaultText, Pelmeto.eTypTekstow pTypTekstow, object pPrKod)
+	public TextSnippetForm(FormMode pTryb, string dDefaultText, Pelmeto.eTypTekstow pTypTekstow, object pIdPola)
 		: this()
 	{
-		yoTermin = dUrTermin;
+		_tryb = pTryb;
 		TextMemo.Text = dDefaultText;
-		yoTypTekstow = pTypTekstow;
-		yoPrKod = (int)pPrKod;
+		_typTekstow = pTypTekstow;
+		_idPola = (int)pIdPola;
 	}
 	protected override void Dispose(bool disposing)
 	{
@@ -235,7 +235,7 @@ public sealed class TextSnippetForm: XtraForm
 	private void pr_OnLoadForm(object pSender, EventArgs e)
 	{
 		string m_sql = "SELECT " + ColumnNames.TsOpis + " FROM " + Settings.Zzzqa_Srw_SlTekstow
-			+ " WHERE " + ColumnNames.TsIdPola + " = " + yoPrKod
+			+ " WHERE " + ColumnNames.TsIdPola + " = " + _idPola
 			+ " ORDER BY " + ColumnNames.TsOpis;
 		DataTable s = Pelmeto.Utils.MsSqlU.ExeComToDataTable(m_sql);
 		this._bic_StandardoweTeksty.ClearLinks();
@@ -246,13 +246,13 @@ public sealed class TextSnippetForm: XtraForm
 			_bic_StandardoweTeksty.ItemLinks.Add(di, false);
 			di.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(pr_OnItemClick);
 		}
-		BarButtonItem m_di_StAB_Unlock;
-		m_di_StAB_Unlock = new DevExpress.XtraBars.BarButtonItem(_barManager, "Zarządzaj Tekstami");
-		_bic_StandardoweTeksty.ItemLinks.Add(m_di_StAB_Unlock, true);
+		BarButtonItem m_di_Zarzadzaj;
+		m_di_Zarzadzaj = new DevExpress.XtraBars.BarButtonItem(_barManager, "Zarządzaj Tekstami");
+		_bic_StandardoweTeksty.ItemLinks.Add(m_di_Zarzadzaj, true);
 		_bic_StandardoweTeksty.LinksPersistInfo[_bic_StandardoweTeksty.LinksPersistInfo.Count - 1].BeginGroup = true;
-		m_di_StAB_Unlock.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(pr_OnItemClick);
+		m_di_Zarzadzaj.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(pr_OnItemClick);
 		this.Text = "SynoFen - ";
-		switch (yoTermin)
+		switch (_tryb)
 		{
 			case FormMode.Dodawanie:
 				this.Text = this.Text + "Dodawanie Zapytania";
@@ -260,7 +260,7 @@ public sealed class TextSnippetForm: XtraForm
 				break;
 			case FormMode.Edycja:
 			case FormMode.Odpowiedz:
-				if (yoTermin == FormMode.Edycja)
+				if (_tryb == FormMode.Edycja)
 				{
 					this.Text = this.Text + "Zmiana Opisu Zapytania";
 					this.Icon = ImageResources.GetIcon2();
@@ -279,9 +279,9 @@ public sealed class TextSnippetForm: XtraForm
 	{
 		if (e.Item.Caption == "Zarządzaj Tekstami")
 		{
-			TextEditForm m_fm_HTcomm = new TextEditForm(yoTypTekstow, yoPrKod);
-			m_fm_HTcomm.ShowDialog();
-			m_fm_HTcomm.Dispose();
+			TextEditForm m_fm_Teksty = new TextEditForm(_typTekstow, _idPola);
+			m_fm_Teksty.ShowDialog();
+			m_fm_Teksty.Dispose();
 			pr_OnLoadForm(pSender, e);
 		}
 		else
@@ -310,7 +310,7 @@ public sealed class TextSnippetForm: XtraForm
 	PanelControl _panel_Content;
 	private System.Windows.Forms.HelpProvider _helpProvider;
 	private System.ComponentModel.IContainer components = null;
-	FormMode yoTermin = FormMode.Dodawanie;
-	Pelmeto.eTypTekstow yoTypTekstow = eTypTekstow.Diagnoza;
-	private int yoPrKod;
+	FormMode _tryb = FormMode.Dodawanie;
+	Pelmeto.eTypTekstow _typTekstow = eTypTekstow.Diagnoza;
+	private int _idPola;
 }
