@@ -202,8 +202,8 @@ public sealed class DeviceEditForm : FrmStandart
         this.Name = StringTable.wm(-1112984077);
         this.ShowIcon = true;
         this.Text = StringTable.wm(-1112984077);
-        this.Load += new EventHandler(this.FrmOpcje_Load);
-        this.FormClosing += new FormClosingEventHandler(this.FrmOpcje_FormClosing);
+        this.Load += new EventHandler(this.DeviceEditForm_Load);
+        this.FormClosing += new FormClosingEventHandler(this.DeviceEditForm_FormClosing);
         this.Controls.SetChildIndex(this.manufacturerEdit, 0);
         this.Controls.SetChildIndex(this.nameEdit, 0);
         this.Controls.SetChildIndex(this.btnOk, 0);
@@ -228,8 +228,8 @@ public sealed class DeviceEditForm : FrmStandart
     }
     #endregion InitializeComponent
 
-    #region private void FrmOpcje_Load
-    private void FrmOpcje_Load(object sender, EventArgs e)
+    #region private void DeviceEditForm_Load
+    private void DeviceEditForm_Load(object sender, EventArgs e)
     {
         SetValidation();
         this.productionDateEdit.DateTime = DateTime.Today;
@@ -269,10 +269,10 @@ public sealed class DeviceEditForm : FrmStandart
                 break;
         }
     }
-    #endregion private void FrmOpcje_Load
+    #endregion private void DeviceEditForm_Load
 
-    #region private void FrmOpcje_FormClosing
-    private void FrmOpcje_FormClosing(object sender, FormClosingEventArgs e)
+    #region private void DeviceEditForm_FormClosing
+    private void DeviceEditForm_FormClosing(object sender, FormClosingEventArgs e)
     {
         if (this.DialogResult != DialogResult.OK)
         {
@@ -333,7 +333,7 @@ public sealed class DeviceEditForm : FrmStandart
                 break;
         }
     }
-    #endregion private void FrmOpcje_FormClosing
+    #endregion private void DeviceEditForm_FormClosing
 
     #region private void SetValidation()
     private void SetValidation()

@@ -199,7 +199,7 @@ public sealed partial class MessageTemplateEditForm
         this.cTyp.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
         this.cTyp.Size = new System.Drawing.Size(88, 20);
         this.cTyp.TabIndex = 523;
-        this.cTyp.SelectedIndexChanged += new System.EventHandler(this.cbTyp_SelectedIndexChanged);
+        this.cTyp.SelectedIndexChanged += new System.EventHandler(this.cTyp_SelectedIndexChanged);
         // 
         // chHtml
         // 
@@ -498,9 +498,9 @@ public sealed partial class MessageTemplateEditForm
         this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "Szablon wiadomości";
-        this.Load += new System.EventHandler(this.XtraForm1_Load);
-        this.Shown += new System.EventHandler(this.XtraForm1_Shown);
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.XtraForm_FormClosing);
+        this.Load += new System.EventHandler(this.MessageTemplateEditForm_Load);
+        this.Shown += new System.EventHandler(this.MessageTemplateEditForm_Shown);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MessageTemplateEditForm_FormClosing);
         ((System.ComponentModel.ISupportInitialize)(this.eNazwaSz.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.cTyp.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.chHtml.Properties)).EndInit();

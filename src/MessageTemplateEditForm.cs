@@ -33,7 +33,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
     this.dXValidationProvider1.SetValidationRule(this.eNazwaSz, rNotEmpty);
   }
 
-  private void XtraForm1_Load(object sender, EventArgs e)
+  private void MessageTemplateEditForm_Load(object sender, EventArgs e)
   {
     this.cTyp.SelectedIndex = this.cbPriorytet.SelectedIndex = 0;
     this.barEditItem1.EditValue = WYSYLANIE_EMAIL;
@@ -115,7 +115,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
     }
   }
 
-  private void XtraForm_FormClosing(object sender, FormClosingEventArgs e)
+  private void MessageTemplateEditForm_FormClosing(object sender, FormClosingEventArgs e)
   {
     string sql;
 
@@ -192,7 +192,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
     return tb.Rows.Count == 0;
   }
 
-  private void cbTyp_SelectedIndexChanged(object sender, EventArgs e)
+  private void cTyp_SelectedIndexChanged(object sender, EventArgs e)
   {
     if (cTyp.SelectedIndex + 1 == 1)
     {
@@ -299,7 +299,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
       this.rHtml.ResetRtfText();
   }
 
-  private void XtraForm1_Shown(object sender, EventArgs e)
+  private void MessageTemplateEditForm_Shown(object sender, EventArgs e)
   {
 
   }

@@ -43,14 +43,14 @@ public sealed partial class NotificationTemplateForm
         this.NameLabel = new DevExpress.XtraEditors.LabelControl();
         this.dxVal = new DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider(this.components);
         this.EventLabel = new DevExpress.XtraEditors.LabelControl();
-        this.ImageComboBoxEdit1 = new DevExpress.XtraEditors.ImageComboBoxEdit();
+        this.EventEdit = new DevExpress.XtraEditors.ImageComboBoxEdit();
         ((System.ComponentModel.ISupportInitialize)(this.lkeEmailSzablon.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.lkeSmsSzablon.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.cheWysylajSms.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.cheWysylajEmail.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.NameEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.dxVal)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.ImageComboBoxEdit1.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.EventEdit.Properties)).BeginInit();
         this.SuspendLayout();
         // 
         // btnOk
@@ -160,15 +160,15 @@ public sealed partial class NotificationTemplateForm
         this.EventLabel.TabIndex = 764;
         this.EventLabel.Text = "ID głownej zdażenia:";
         // 
-        // ImageComboBoxEdit1
+        // EventEdit
         // 
-        this.ImageComboBoxEdit1.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
-        this.ImageComboBoxEdit1.Location = new System.Drawing.Point(93, 142);
-        this.ImageComboBoxEdit1.Name = "ImageComboBoxEdit1";
-        this.ImageComboBoxEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.EventEdit.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
+        this.EventEdit.Location = new System.Drawing.Point(93, 142);
+        this.EventEdit.Name = "EventEdit";
+        this.EventEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
         new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});                        
-        this.ImageComboBoxEdit1.Size = new System.Drawing.Size(220, 20);
-        this.ImageComboBoxEdit1.TabIndex = 763;
+        this.EventEdit.Size = new System.Drawing.Size(220, 20);
+        this.EventEdit.TabIndex = 763;
         // 
         // NotificationTemplateForm
         // 
@@ -176,7 +176,7 @@ public sealed partial class NotificationTemplateForm
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(327, 227);
         this.Controls.Add(this.EventLabel);
-        this.Controls.Add(this.ImageComboBoxEdit1);
+        this.Controls.Add(this.EventEdit);
         this.Controls.Add(this.NameEdit);
         this.Controls.Add(this.NameLabel);
         this.Controls.Add(this.cheWysylajSms);
@@ -188,8 +188,8 @@ public sealed partial class NotificationTemplateForm
         this.Name = "xefStatus";
         this.ShowIcon = true;
         this.Text = "xefStatus";
-        this.Load += new System.EventHandler(this.xefStatus_Load);
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.xefStatus_FormClosing);
+        this.Load += new System.EventHandler(this.NotificationTemplateForm_Load);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.NotificationTemplateForm_FormClosing);
         this.Controls.SetChildIndex(this.btnOk, 0);
         this.Controls.SetChildIndex(this.btnCancel, 0);
         this.Controls.SetChildIndex(this.lkeEmailSzablon, 0);
@@ -200,7 +200,7 @@ public sealed partial class NotificationTemplateForm
         this.Controls.SetChildIndex(this.cheWysylajSms, 0);
         this.Controls.SetChildIndex(this.NameLabel, 0);
         this.Controls.SetChildIndex(this.NameEdit, 0);
-        this.Controls.SetChildIndex(this.ImageComboBoxEdit1, 0);
+        this.Controls.SetChildIndex(this.EventEdit, 0);
         this.Controls.SetChildIndex(this.EventLabel, 0);
         ((System.ComponentModel.ISupportInitialize)(this.lkeEmailSzablon.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.lkeSmsSzablon.Properties)).EndInit();
@@ -208,7 +208,7 @@ public sealed partial class NotificationTemplateForm
         ((System.ComponentModel.ISupportInitialize)(this.cheWysylajEmail.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.NameEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.dxVal)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.ImageComboBoxEdit1.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.EventEdit.Properties)).EndInit();
         this.ResumeLayout(false);
     }
     #endregion

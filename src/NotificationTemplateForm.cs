@@ -34,7 +34,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
     private string IDAktualny = "-1";
 
     public LabelControl EventLabel;        
-    private DevExpress.XtraEditors.ImageComboBoxEdit ImageComboBoxEdit1;
+    private DevExpress.XtraEditors.ImageComboBoxEdit EventEdit;
 
     public NotificationTemplateForm()
     {
@@ -63,16 +63,16 @@ public sealed partial class NotificationTemplateForm : FrmStandart
         RequiredLookUpRule vr4 = new RequiredLookUpRule(ugt.NieUstNaz, cheWysylajSms);
         dxVal.SetValidationRule(lkeSmsSzablon, vr4);                                        
     }
-    private void xefStatus_Load(object sender, EventArgs e)
+    private void NotificationTemplateForm_Load(object sender, EventArgs e)
     {
         ZainicjujValidation();
 
         //zdarzenia systemowe
         foreach (Pelmeto.eZdarzenie _levZdarzenie in Enum.GetValues(typeof(Pelmeto.eZdarzenie)))
         {                
-            ImageComboBoxEdit1.Properties.Items.Add(new ImageComboBoxItem(EnumLabels.EventLabel(_levZdarzenie), (int)_levZdarzenie, (-1)));                
+            EventEdit.Properties.Items.Add(new ImageComboBoxItem(EnumLabels.EventLabel(_levZdarzenie), (int)_levZdarzenie, (-1)));                
         }            
-        ImageComboBoxEdit1.EditValue = 0;// default
+        EventEdit.EditValue = 0;// default
 
         // szablony            
         string prmComm = string.Concat("SELECT ", ColumnNames.ListColumns.SzId, ",", ColumnNames.ListColumns.SzNazwa, " AS 'Nazwa' FROM ", Settings.Zzzqa_Srw_Szablony, " Sz WHERE Sz.", ColumnNames.ListColumns.SzTypWiad, " = " + 1 + " ORDER BY Sz." + ColumnNames.ListColumns.SzNazwa);            
@@ -127,11 +127,11 @@ public sealed partial class NotificationTemplateForm : FrmStandart
                 cheWysylajSms.Checked = (bool)validdataRow[(ColumnNames.StatusEventColumns.SsWysylajSms).ToString()];
                 lkeEmailSzablon.EditValue = validdataRow[(ColumnNames.StatusEventColumns.SsIdSzablEmail).ToString()];
                 lkeSmsSzablon.EditValue = validdataRow[(ColumnNames.StatusEventColumns.SsIdSzablSms).ToString()];
-                ImageComboBoxEdit1.EditValue = validdataRow[(ColumnNames.StatusEventColumns.SsZdarzenie).ToString()];
+                EventEdit.EditValue = validdataRow[(ColumnNames.StatusEventColumns.SsZdarzenie).ToString()];
                 break;
         }                        
     }
-    private void xefStatus_FormClosing(object sender, FormClosingEventArgs e)
+    private void NotificationTemplateForm_FormClosing(object sender, FormClosingEventArgs e)
     {           
         if (this.DialogResult == DialogResult.OK)// jeżeli wywołano funkcję OK - tylko w takim przypadku nastepuje dalsze przetwarzanie - dodawanie zmiana etc
         {
@@ -164,7 +164,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
                         SqlEscape.b(cheWysylajSms.Checked), ",",
                         _EmailIdSzablonu, ",",
                         _SmsIdSzablonu, ",",
-                        ImageComboBoxEdit1.EditValue,
+                        EventEdit.EditValue,
                          ")" );
                         e.Cancel = !(Pelmeto.Utils.MsSqlU.ExeCom(unitSql));
 
@@ -177,7 +177,7 @@ public sealed partial class NotificationTemplateForm : FrmStandart
                             ColumnNames.StatusEventColumns.SsWysylajSms, "=", SqlEscape.b(cheWysylajSms.Checked), ",",
                             ColumnNames.StatusEventColumns.SsIdSzablEmail, "=", _EmailIdSzablonu, ",",
                             ColumnNames.StatusEventColumns.SsIdSzablSms, "=", _SmsIdSzablonu, ",",
-                            ColumnNames.StatusEventColumns.SsZdarzenie, "=", ImageComboBoxEdit1.EditValue,
+                            ColumnNames.StatusEventColumns.SsZdarzenie, "=", EventEdit.EditValue,
                             " WHERE ", ColumnNames.StatusEventColumns.SsId, "=", IDAktualny);
                         e.Cancel = !(Pelmeto.Utils.MsSqlU.ExeCom(unitSql));
 

@@ -106,7 +106,7 @@ public sealed class TextEditForm : FrmStandart
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void ladujaDaneWOkne(object sender, EventArgs e)
+    private void ladujDaneDoOkna(object sender, EventArgs e)
     {
         this.Text = EnumLabels.SourceTableLabel(Settings.Zzzqa_Srw_SlTekstow) + " - ";
         string strKwerenda;
@@ -339,7 +339,7 @@ public sealed class TextEditForm : FrmStandart
         this.Name = "TextEditForm";
         this.ShowIcon = true;
         this.Text = "TextEditForm";
-        this.Load += new EventHandler(this.ladujaDaneWOkne);
+        this.Load += new EventHandler(this.ladujDaneDoOkna);
         this.FormClosing += new FormClosingEventHandler(this.zamykanieOkna);
         this.Controls.SetChildIndex(this.ieIdPola, 0);
         this.Controls.SetChildIndex(this.ieTypTekstu, 0);

@@ -131,7 +131,7 @@ namespace SynoFen.Tests
                 F<CheckEdit>(form, "cheWysylajEmail").Checked = true;
                 Assert.False(Ok(form));
                 email.ItemIndex = 1;
-                F<ImageComboBoxEdit>(form, "ImageComboBoxEdit1").EditValue = (int)eZdarzenie.Oferta;
+                F<ImageComboBoxEdit>(form, "EventEdit").EditValue = (int)eZdarzenie.Oferta;
                 Assert.True(Ok(form));
             }
             Assert.Equal(new object[] { "Wydane", true, false, 3, DBNull.Value, 2 }, Row(sql + 2));
