@@ -159,8 +159,8 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
               "" + ColumnNames.ListColumns.SzPotwOdcz + "," +
               "" + ColumnNames.ListColumns.SzIsHtml + ")" +
               " VALUES (" + Pelmeto.Utils.SqlEscape.s(eNazwaSz.Text) + "," +
-              "" + (cTyp.SelectedIndex + 1) + ","+(cTyp.SelectedIndex + 1==1?Pelmeto.Utils.SqlEscape.s(eTemat.Text):"''")+","+Pelmeto.Utils.SqlEscape.s(tresc)+"," +
-              ""+(cTyp.SelectedIndex+1==1? cbPriorytet.SelectedIndex: 0)+"," +
+              "" + (cTyp.SelectedIndex + 1) + ","+(cTyp.SelectedIndex + 1 == (int)efTypWiad.Email?Pelmeto.Utils.SqlEscape.s(eTemat.Text):"''")+","+Pelmeto.Utils.SqlEscape.s(tresc)+"," +
+              ""+(cTyp.SelectedIndex + 1 == (int)efTypWiad.Email ? cbPriorytet.SelectedIndex: 0)+"," +
               "" +Pelmeto.Utils.SqlEscape.b(chPotwierdz.Checked)+"," +
               "" + Pelmeto.Utils.SqlEscape.b(chHtml.Checked) + ")";
             e.Cancel = !MsSqlU.ExeCom(sql);
@@ -173,8 +173,8 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
              "," + ColumnNames.ListColumns.SzTresc + "=" + Pelmeto.Utils.SqlEscape.s(rtf) +
              "," + ColumnNames.ListColumns.SzPotwOdcz + "=" + Pelmeto.Utils.SqlEscape.b(this.chPotwierdz.Checked) +
              "," + ColumnNames.ListColumns.SzIsHtml + "=" + Pelmeto.Utils.SqlEscape.b(this.chHtml.Checked) +
-             "," + ColumnNames.ListColumns.SzTemat + "=" + (this.cTyp.SelectedIndex + 1 == 1 ? Pelmeto.Utils.SqlEscape.s(eTemat.Text) : "''") +
-             "," + ColumnNames.ListColumns.SzPriorytet + "=" + (this.cTyp.SelectedIndex + 1 == 1 ? this.cbPriorytet.SelectedIndex : 0) +
+             "," + ColumnNames.ListColumns.SzTemat + "=" + (this.cTyp.SelectedIndex + 1 == (int)efTypWiad.Email ? Pelmeto.Utils.SqlEscape.s(eTemat.Text) : "''") +
+             "," + ColumnNames.ListColumns.SzPriorytet + "=" + (this.cTyp.SelectedIndex + 1 == (int)efTypWiad.Email ? this.cbPriorytet.SelectedIndex : 0) +
              " WHERE " + ColumnNames.ListColumns.SzId + "=" + Pelmeto.Utils.SqlEscape.s(this.szId) + "";
             e.Cancel = !MsSqlU.ExeCom(sql);
             break;
@@ -194,7 +194,7 @@ public sealed partial class MessageTemplateEditForm : DevExpress.XtraEditors.Xtr
 
   private void cTyp_SelectedIndexChanged(object sender, EventArgs e)
   {
-    if (cTyp.SelectedIndex + 1 == 1)
+    if (cTyp.SelectedIndex + 1 == (int)efTypWiad.Email)
     {
       eTemat.Enabled = true;
       barEditItem1.Enabled = true;

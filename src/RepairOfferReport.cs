@@ -16,7 +16,7 @@ public sealed class RepairOfferReport : Report0
 
     private System.ComponentModel.IContainer components = null;
 
-    public RepairOfferReport(int iD)
+    public RepairOfferReport(int idZlecenia)
 	{
         InitializeComponent();
 
@@ -47,7 +47,7 @@ public sealed class RepairOfferReport : Report0
             + StringTable.wm(-1112994948) + ugt.na.pk__Pracownik
             + StringTable.wm(-1112994948) + Settings.Zzzqa_Srw_Urzadzenie
             + StringTable.wm(-1112994390) + ColumnNames.OrderColumns.ZcId
-            + StringTable.wm(-1112994966) + iD
+            + StringTable.wm(-1112994966) + idZlecenia
             + StringTable.wm(-1112982419) + ugt.adr.adr_IdObiektu
             + StringTable.wm(-1112994966) + ColumnNames.OrderColumns.ZcIdKh
             + StringTable.wm(-1112982419) + ugt.adr.adr_TypAdresu
@@ -67,11 +67,11 @@ public sealed class RepairOfferReport : Report0
             + StringTable.wm(-1112981631) + Settings.Zzzqa_Srw_ZlStatus
             + StringTable.wm(-1112994948) + Settings.Zzzqa_Srw_SlZlStatus
             + StringTable.wm(-1112994390) + ColumnNames.StatusColumns.StIdZlecenia
-            + StringTable.wm(-1112994966) + iD
+            + StringTable.wm(-1112994966) + idZlecenia
             + StringTable.wm(-1112982419) + ColumnNames.StatusColumns.StIdStatus
             + StringTable.wm(-1112994966) + ColumnNames.StatusEventColumns.SsId
             + StringTable.wm(-1112982419) + ColumnNames.StatusEventColumns.SsZdarzenie
-            + StringTable.wm(-1112994966) + 2
+            + StringTable.wm(-1112994966) + (int)eZdarzenie.Oferta
             + StringTable.wm(-1112989397) + ColumnNames.StatusColumns.StData
             ;
         DataTable dt = MsSqlU.ExeComToDataTable(s);
@@ -111,20 +111,20 @@ public sealed class RepairOfferReport : Report0
         addText(ref tabelaGlowna, StringTable.wm(-1112984398), FontStyle.Bold, paddingNaglowek);
         addText(ref tabelaGlowna, dr[StringTable.wm(-1112997139)] + StringTable.wm(-1112984361) + dr[StringTable.wm(-1112982002)], paddingTekst);
         addText(ref tabelaGlowna, StringTable.wm(-1112984349), FontStyle.Bold, paddingNaglowek);
-        string filtrJeszczeRaz =
+        string sqlOpisNaprawy =
             StringTable.wm(-1112989214) + ColumnNames.DescriptionColumns.TeOpis
             + StringTable.wm(-1112981631) + Settings.Zzzqa_Srw_Teksty
             + StringTable.wm(-1112994390) + ColumnNames.DescriptionColumns.TeIdZlecenia
-            + StringTable.wm(-1112994966) + iD
+            + StringTable.wm(-1112994966) + idZlecenia
             + StringTable.wm(-1112982419) + ColumnNames.DescriptionColumns.TeIdPola
-            + StringTable.wm(-1112994966) + 1
+            + StringTable.wm(-1112994966) + (int)eParamDiagnozy.OpisNaprawy
             ;
-        string Uszkodzenie = MsSqlU.ExeComToString(filtrJeszczeRaz);
+        string Uszkodzenie = MsSqlU.ExeComToString(sqlOpisNaprawy);
 
         addText(ref tabelaGlowna, Uszkodzenie, paddingTekst);
         addText(ref tabelaGlowna, StringTable.wm(-1112984552), FontStyle.Bold, paddingNaglowek);
-        XRTableCell texttewtonaig = addText(ref tabelaGlowna, string.Empty, paddingTekst);
-        DataTable dtele = MsSqlU.ExeComToDataTable(
+        XRTableCell komorkaWyceny = addText(ref tabelaGlowna, string.Empty, paddingTekst);
+        DataTable dtWycena = MsSqlU.ExeComToDataTable(
             StringTable.wm(-1112989214) + ColumnNames.EstimateColumns.WyCenaNetto
             + StringTable.wm(-1112994948) + ColumnNames.EstimateColumns.WyIlosc
             + StringTable.wm(-1112994948) + ugt.tw.tw_Nazwa
@@ -132,26 +132,26 @@ public sealed class RepairOfferReport : Report0
             + StringTable.wm(-1112981631) + Settings.Zzzqa_Srw_ZlWycena
             + StringTable.wm(-1112994948) + ugt.na.tw__Towar
             + StringTable.wm(-1112994390) + ColumnNames.EstimateColumns.WyIdZlecenia
-            + StringTable.wm(-1112994966) + iD
+            + StringTable.wm(-1112994966) + idZlecenia
             + StringTable.wm(-1112982419) + ColumnNames.EstimateColumns.WyTypWyceny
-            + StringTable.wm(-1112994966) + 1
+            + StringTable.wm(-1112994966) + (int)eTrybWyceny.Standard
             + StringTable.wm(-1112982419) + ugt.tw.tw_Id
             + StringTable.wm(-1112994966) + ColumnNames.EstimateColumns.WyIdTowaru
             );
-        if (dtele.Rows.Count > 0)
+        if (dtWycena.Rows.Count > 0)
         {
-            texttewtonaig.Controls.Add(PointToTablica(StringTable.wm(-1112984503), dtele, 0F));
+            komorkaWyceny.Controls.Add(TabelaWyceny(StringTable.wm(-1112984503), dtWycena, 0F));
         }
         DataTable dtTeksty = MsSqlU.ExeComToDataTable(
             StringTable.wm(-1112989214) + ColumnNames.DescriptionColumns.TeOpis
             + StringTable.wm(-1112994948) + ColumnNames.DescriptionColumns.TeIdPola
             + StringTable.wm(-1112981631) + Settings.Zzzqa_Srw_Teksty
             + StringTable.wm(-1112994390) + ColumnNames.DescriptionColumns.TeIdZlecenia
-            + StringTable.wm(-1112994966) + iD
+            + StringTable.wm(-1112994966) + idZlecenia
             + StringTable.wm(-1112982419) + ColumnNames.DescriptionColumns.TeIdPola
-            + StringTable.wm(-1112981991) + 1
+            + StringTable.wm(-1112981991) + (int)eParamDiagnozy.OpisNaprawy
             + StringTable.wm(-1112982419) + ColumnNames.DescriptionColumns.TeTyp
-            + StringTable.wm(-1112994966) + 1
+            + StringTable.wm(-1112994966) + (int)eTypTekstow.Diagnoza
             + StringTable.wm(-1112989397) + ColumnNames.DescriptionColumns.TeIdPola
             );
         int licznik = 4;
@@ -186,30 +186,30 @@ public sealed class RepairOfferReport : Report0
     }
     private XRTableCell addText(ref XRTable tabela, string txt, float size, FontStyle fs, DevExpress.XtraPrinting.PaddingInfo padding, DevExpress.XtraPrinting.TextAlignment txtalign)
     {
-        XRTableRow wiersz4 = new XRTableRow();
-        wiersz4.Dpi = 254F;
-        wiersz4.Weight = 1;
-        tabela.Rows.Add(wiersz4);
+        XRTableRow wiersz = new XRTableRow();
+        wiersz.Dpi = 254F;
+        wiersz.Weight = 1;
+        tabela.Rows.Add(wiersz);
 
-        XRTableCell headerWykres = new XRTableCell();
-        headerWykres.Dpi = 254F;
-        headerWykres.Text = txt;
-        headerWykres.Weight = 1;
-        headerWykres.Multiline = true;
-        headerWykres.Font = new Font(StringTable.wm(-1112981555), size, fs);
-        headerWykres.Padding = padding;
-        headerWykres.TextAlignment = txtalign;
-        wiersz4.Cells.Add(headerWykres);
-        return headerWykres;
+        XRTableCell komorka = new XRTableCell();
+        komorka.Dpi = 254F;
+        komorka.Text = txt;
+        komorka.Weight = 1;
+        komorka.Multiline = true;
+        komorka.Font = new Font(StringTable.wm(-1112981555), size, fs);
+        komorka.Padding = padding;
+        komorka.TextAlignment = txtalign;
+        wiersz.Cells.Add(komorka);
+        return komorka;
     }
 
-    private XRTable PointToTablica(string tIUTUL, DataTable nagl, float msoleWys)
+    private XRTable TabelaWyceny(string tytul, DataTable wycena, float wysokosc)
     {
         XRTable tabela = new XRTable();
         tabela.Borders = DevExpress.XtraPrinting.BorderSide.All;
         tabela.Dpi = 254F;
         tabela.Font = new Font(StringTable.wm(-1112981555), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 238);
-        tabela.LocationFloat = new DevExpress.Utils.PointFloat(52F, msoleWys);
+        tabela.LocationFloat = new DevExpress.Utils.PointFloat(52F, wysokosc);
         tabela.SizeF = new SizeF(1649F, 100F);
         tabela.StylePriority.UseBorders = false;
         tabela.StylePriority.UseFont = false;
@@ -227,7 +227,7 @@ public sealed class RepairOfferReport : Report0
 
         XRTableCell cellT1 = new XRTableCell();
         cellT1.Dpi = 254F;
-        cellT1.Text = tIUTUL;
+        cellT1.Text = tytul;
         cellT1.Weight = 19.5;
         cellT1.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
         cellT1.Font = new Font(tabela.Font, FontStyle.Bold);
@@ -275,7 +275,7 @@ public sealed class RepairOfferReport : Report0
         wiersz_nagl.Cells.Add(cell7);
 
 
-        foreach (DataRow dr in nagl.Rows)
+        foreach (DataRow dr in wycena.Rows)
         {
             wiersz_nagl = new XRTableRow();
             wiersz_nagl.Dpi = 254F;

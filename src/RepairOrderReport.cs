@@ -17,7 +17,7 @@
      private XRPictureBox xrPictureBox;
      IContainer components;
 
-     public RepairOrderReport(int idZnizenia, string nazwaFormatki)
+     public RepairOrderReport(int idZlecenia, string nazwaFormatki)
      {
          InitializeComponent();
          lblSporzadzil.Text = string.Empty;
@@ -33,7 +33,7 @@
                        StringTable.wm(-1112994390) + ColumnNames.EstimateColumns.WyIdZlecenia + StringTable.wm(-1112994966) + ColumnNames.OrderColumns.ZcId +
                        StringTable.wm(-1112982462) + Settings.Zzzqa_Srw_Zlecenie + StringTable.wm(-1112994948) + ugt.na.adr__Ewid + StringTable.wm(-1112994948) +
                        ugt.na.pk__Pracownik + StringTable.wm(-1112994948) + Settings.Zzzqa_Srw_Urzadzenie + StringTable.wm(-1112994390) + ColumnNames.OrderColumns.ZcId +
-                       StringTable.wm(-1112994966) + idZnizenia + StringTable.wm(-1112982419) + ugt.adr.adr_IdObiektu + StringTable.wm(-1112994966) +
+                       StringTable.wm(-1112994966) + idZlecenia + StringTable.wm(-1112982419) + ugt.adr.adr_IdObiektu + StringTable.wm(-1112994966) +
                        ColumnNames.OrderColumns.ZcIdKh + StringTable.wm(-1112982419) + ugt.adr.adr_TypAdresu + StringTable.wm(-1112982415) + ugt.pk.pk_Id +
                        StringTable.wm(-1112994966) + ColumnNames.OrderColumns.ZcIdPracownika + StringTable.wm(-1112982419) + ColumnNames.DeviceColumns.UzId +
                        StringTable.wm(-1112994966) + ColumnNames.OrderColumns.ZcIdUrzadzenia;
@@ -65,8 +65,8 @@
 
          ssql = StringTable.wm(-1112989214) + ColumnNames.DescriptionColumns.TeOpis + StringTable.wm(-1112994948) + ColumnNames.DescriptionColumns.TeIdPola +
                 StringTable.wm(-1112981631) + Settings.Zzzqa_Srw_Teksty + StringTable.wm(-1112994390) + ColumnNames.DescriptionColumns.TeIdZlecenia +
-                StringTable.wm(-1112994966) + idZnizenia + StringTable.wm(-1112982419) + ColumnNames.DescriptionColumns.TeIdPola + StringTable.wm(-1112981991) + 1 +
-                StringTable.wm(-1112982419) + ColumnNames.DescriptionColumns.TeTyp + StringTable.wm(-1112994966) + 2 + StringTable.wm(-1112989397) +
+                StringTable.wm(-1112994966) + idZlecenia + StringTable.wm(-1112982419) + ColumnNames.DescriptionColumns.TeIdPola + StringTable.wm(-1112981991) + 1 +
+                StringTable.wm(-1112982419) + ColumnNames.DescriptionColumns.TeTyp + StringTable.wm(-1112994966) + (int)Pelmeto.eTypTekstow.Realizacja + StringTable.wm(-1112989397) +
                 ColumnNames.DescriptionColumns.TeIdPola;
 
          DataTable tabTeksty = MsSqlU.ExeComToDataTable(ssql);
