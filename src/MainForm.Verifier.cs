@@ -140,7 +140,7 @@ public sealed partial class MainForm : QU.FrmStandart
 
     private void OnInputKeyPress(object sender, KeyPressEventArgs e)
     {
-        if (e.KeyChar == (char)13)
+        if (e.KeyChar == (char)Keys.Enter)
         {
             e.Handled = true;
             ConfirmStatus(sender, e);

@@ -133,16 +133,16 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             trayIcon.Text = Text;
 
             // init. grid
-            gridView = ((DevExpress.XtraGrid.GridControl)mainGrid).MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+            gridView = mainGrid.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
             gridView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(OnGridRowCellClick);
 
             detailView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            ((DevExpress.XtraGrid.GridControl)mainGrid).ViewCollection.Add(detailView);
+            mainGrid.ViewCollection.Add(detailView);
 
             detailView.OptionsView.ShowGroupPanel = false;
             detailView.ColumnPanelRowHeight = 24;
             detailView.OptionsView.ShowFooter = false;
-            ((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior)(detailView.OptionsBehavior)).Editable = false;
+            detailView.OptionsBehavior.Editable = false;
             detailView.OptionsSelection.EnableAppearanceFocusedCell = false;
             detailView.OptionsView.EnableAppearanceEvenRow = true;
             detailView.OptionsView.EnableAppearanceOddRow = true;
@@ -150,7 +150,7 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             DevExpress.XtraGrid.GridLevelNode level1 = new DevExpress.XtraGrid.GridLevelNode();
             level1.LevelTemplate = detailView;
             level1.RelationName = StringTable.Get(-1112986507);
-            ((DevExpress.XtraGrid.GridControl)mainGrid).LevelTree.Nodes.AddRange(new DevExpress.XtraGrid.GridLevelNode[] { level1 });
+            mainGrid.LevelTree.Nodes.AddRange(new DevExpress.XtraGrid.GridLevelNode[] { level1 });
 
             detailView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(mainGrid.mainView_CustomDrawRowIndicator);
             detailView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(OnGridRowDoubleClick);
