@@ -74,18 +74,18 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.trayMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.trayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mainGrid = new Pelmeto.Utils.GridPodstawowy();
-            this.helpLink2 = new DevExpress.XtraEditors.HyperLinkEdit();
-            this.orderLinkB = new DevExpress.XtraEditors.HyperLinkEdit();
-            this.feedbackLink = new DevExpress.XtraEditors.HyperLinkEdit();
-            this.licenseLink = new DevExpress.XtraEditors.HyperLinkEdit();
-            this.contactLink = new DevExpress.XtraEditors.HyperLinkEdit();
-            this.forumLink = new DevExpress.XtraEditors.HyperLinkEdit();
-            this.helpLink = new DevExpress.XtraEditors.HyperLinkEdit();
+            this.firstRowLink = new DevExpress.XtraEditors.HyperLinkEdit();
+            this.lastRowLink = new DevExpress.XtraEditors.HyperLinkEdit();
+            this.previousPageLink = new DevExpress.XtraEditors.HyperLinkEdit();
+            this.nextPageLink = new DevExpress.XtraEditors.HyperLinkEdit();
+            this.nextRowLink = new DevExpress.XtraEditors.HyperLinkEdit();
+            this.previousRowLink = new DevExpress.XtraEditors.HyperLinkEdit();
+            this.middleRowLink = new DevExpress.XtraEditors.HyperLinkEdit();
             this.periodRadioGroup = new DevExpress.XtraEditors.RadioGroup();
             this.branchLookUp = new DevExpress.XtraEditors.LookUpEdit();
             this.employeeLookUp = new DevExpress.XtraEditors.LookUpEdit();
             this.customerLookUp = new DevExpress.XtraEditors.LookUpEdit();
-            this.detailsLink = new DevExpress.XtraEditors.HyperLinkEdit();
+            this.offerReportLink = new DevExpress.XtraEditors.HyperLinkEdit();
             this.dateTo = new DevExpress.XtraEditors.DateEdit();
             this.dateFrom = new DevExpress.XtraEditors.DateEdit();
             this.dateFromLabel2 = new DevExpress.XtraEditors.LabelControl();
@@ -125,18 +125,18 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             ((System.ComponentModel.ISupportInitialize)(this.validationProvider)).BeginInit();
             this.trayMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.mainGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.helpLink2.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.orderLinkB.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.feedbackLink.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.licenseLink.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactLink.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.forumLink.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.helpLink.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.firstRowLink.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lastRowLink.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.previousPageLink.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nextPageLink.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nextRowLink.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.previousRowLink.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.middleRowLink.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.periodRadioGroup.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.branchLookUp.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.employeeLookUp.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.customerLookUp.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailsLink.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.offerReportLink.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateTo.Properties.VistaTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateTo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateFrom.Properties.VistaTimeProperties)).BeginInit();
@@ -647,91 +647,91 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.mainGrid.Size = new System.Drawing.Size(828, 372);
             this.mainGrid.TabIndex = 44;
             // 
-            // helpLink2
+            // firstRowLink
             // 
-            this.helpLink2.EditValue = "Góra";
-            this.helpLink2.Location = new System.Drawing.Point(327, 13);
-            this.helpLink2.Name = "panelControl_gora";
-            this.helpLink2.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.helpLink2.Properties.Appearance.Options.UseBackColor = true;
-            this.helpLink2.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.helpLink2.Size = new System.Drawing.Size(34, 18);
-            this.helpLink2.TabIndex = 40;
-            this.helpLink2.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnFirstRowLinkOpen);
+            this.firstRowLink.EditValue = "Góra";
+            this.firstRowLink.Location = new System.Drawing.Point(327, 13);
+            this.firstRowLink.Name = "panelControl_gora";
+            this.firstRowLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.firstRowLink.Properties.Appearance.Options.UseBackColor = true;
+            this.firstRowLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.firstRowLink.Size = new System.Drawing.Size(34, 18);
+            this.firstRowLink.TabIndex = 40;
+            this.firstRowLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnFirstRowLinkOpen);
             // 
-            // orderLinkB
+            // lastRowLink
             // 
-            this.orderLinkB.EditValue = "Koniec";
-            this.orderLinkB.Location = new System.Drawing.Point(561, 13);
-            this.orderLinkB.Name = "panelControl_dol";
-            this.orderLinkB.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.orderLinkB.Properties.Appearance.Options.UseBackColor = true;
-            this.orderLinkB.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.orderLinkB.Size = new System.Drawing.Size(82, 18);
-            this.orderLinkB.TabIndex = 769;
-            this.orderLinkB.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnLastRowLinkOpen);
+            this.lastRowLink.EditValue = "Koniec";
+            this.lastRowLink.Location = new System.Drawing.Point(561, 13);
+            this.lastRowLink.Name = "panelControl_dol";
+            this.lastRowLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.lastRowLink.Properties.Appearance.Options.UseBackColor = true;
+            this.lastRowLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.lastRowLink.Size = new System.Drawing.Size(82, 18);
+            this.lastRowLink.TabIndex = 769;
+            this.lastRowLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnLastRowLinkOpen);
             // 
-            // feedbackLink
+            // previousPageLink
             // 
-            this.feedbackLink.EditValue = "Lewo";
-            this.feedbackLink.Location = new System.Drawing.Point(452, 13);
-            this.feedbackLink.Name = "panelControl_lewo";
-            this.feedbackLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.feedbackLink.Properties.Appearance.Options.UseBackColor = true;
-            this.feedbackLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.feedbackLink.Size = new System.Drawing.Size(89, 18);
-            this.feedbackLink.TabIndex = 771;
-            this.feedbackLink.Visible = false;
-            this.feedbackLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnPreviousPageLinkOpen);
+            this.previousPageLink.EditValue = "Lewo";
+            this.previousPageLink.Location = new System.Drawing.Point(452, 13);
+            this.previousPageLink.Name = "panelControl_lewo";
+            this.previousPageLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.previousPageLink.Properties.Appearance.Options.UseBackColor = true;
+            this.previousPageLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.previousPageLink.Size = new System.Drawing.Size(89, 18);
+            this.previousPageLink.TabIndex = 771;
+            this.previousPageLink.Visible = false;
+            this.previousPageLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnPreviousPageLinkOpen);
             // 
-            // licenseLink
+            // nextPageLink
             // 
-            this.licenseLink.EditValue = "Prawo";
-            this.licenseLink.Location = new System.Drawing.Point(327, 13);
-            this.licenseLink.Name = "panelControl_prawo";
-            this.licenseLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.licenseLink.Properties.Appearance.Options.UseBackColor = true;
-            this.licenseLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.licenseLink.Size = new System.Drawing.Size(106, 18);
-            this.licenseLink.TabIndex = 756;
-            this.licenseLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnNextPageLinkOpen);
+            this.nextPageLink.EditValue = "Prawo";
+            this.nextPageLink.Location = new System.Drawing.Point(327, 13);
+            this.nextPageLink.Name = "panelControl_prawo";
+            this.nextPageLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.nextPageLink.Properties.Appearance.Options.UseBackColor = true;
+            this.nextPageLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.nextPageLink.Size = new System.Drawing.Size(106, 18);
+            this.nextPageLink.TabIndex = 756;
+            this.nextPageLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnNextPageLinkOpen);
             // 
-            // contactLink
+            // nextRowLink
             // 
-            this.contactLink.EditValue = "Przód";
-            this.contactLink.Location = new System.Drawing.Point(367, 13);
-            this.contactLink.Name = "panelControl_przod";
-            this.contactLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.contactLink.Properties.Appearance.Options.UseBackColor = true;
-            this.contactLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.contactLink.Size = new System.Drawing.Size(37, 18);
-            this.contactLink.TabIndex = 41;
-            this.contactLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnNextRowLinkOpen);
+            this.nextRowLink.EditValue = "Przód";
+            this.nextRowLink.Location = new System.Drawing.Point(367, 13);
+            this.nextRowLink.Name = "panelControl_przod";
+            this.nextRowLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.nextRowLink.Properties.Appearance.Options.UseBackColor = true;
+            this.nextRowLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.nextRowLink.Size = new System.Drawing.Size(37, 18);
+            this.nextRowLink.TabIndex = 41;
+            this.nextRowLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnNextRowLinkOpen);
             // 
-            // forumLink
+            // previousRowLink
             // 
-            this.forumLink.EditValue = "Tył";
-            this.forumLink.Location = new System.Drawing.Point(410, 13);
-            this.forumLink.Name = "panelControl_tyl";
-            this.forumLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.forumLink.Properties.Appearance.Options.UseBackColor = true;
-            this.forumLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.forumLink.Size = new System.Drawing.Size(36, 18);
-            this.forumLink.TabIndex = 43;
-            this.forumLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnPreviousRowLinkOpen);
+            this.previousRowLink.EditValue = "Tył";
+            this.previousRowLink.Location = new System.Drawing.Point(410, 13);
+            this.previousRowLink.Name = "panelControl_tyl";
+            this.previousRowLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.previousRowLink.Properties.Appearance.Options.UseBackColor = true;
+            this.previousRowLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.previousRowLink.Size = new System.Drawing.Size(36, 18);
+            this.previousRowLink.TabIndex = 43;
+            this.previousRowLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnPreviousRowLinkOpen);
             // 
-            // helpLink
+            // middleRowLink
             // 
-            this.helpLink.EditValue = "Środek";
-            this.helpLink.Location = new System.Drawing.Point(488, 13);
-            this.helpLink.MenuManager = this.barManager;
-            this.helpLink.Name = "panelControl_srodek";
-            this.helpLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.helpLink.Properties.Appearance.Options.UseBackColor = true;
-            this.helpLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.helpLink.Size = new System.Drawing.Size(67, 18);
-            this.helpLink.TabIndex = 767;
-            this.helpLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnMiddleRowLinkOpen);
+            this.middleRowLink.EditValue = "Środek";
+            this.middleRowLink.Location = new System.Drawing.Point(488, 13);
+            this.middleRowLink.MenuManager = this.barManager;
+            this.middleRowLink.Name = "panelControl_srodek";
+            this.middleRowLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.middleRowLink.Properties.Appearance.Options.UseBackColor = true;
+            this.middleRowLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.middleRowLink.Size = new System.Drawing.Size(67, 18);
+            this.middleRowLink.TabIndex = 767;
+            this.middleRowLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnMiddleRowLinkOpen);
             // 
             // periodRadioGroup
             // 
@@ -800,17 +800,17 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.customerLookUp.Size = new System.Drawing.Size(80, 20);
             this.customerLookUp.TabIndex = 743;
             // 
-            // detailsLink
+            // offerReportLink
             // 
-            this.detailsLink.EditValue = "Typ raportu";
-            this.detailsLink.Location = new System.Drawing.Point(452, 13);
-            this.detailsLink.Name = "panelControl_typ_raportu";
-            this.detailsLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.detailsLink.Properties.Appearance.Options.UseBackColor = true;
-            this.detailsLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.detailsLink.Size = new System.Drawing.Size(30, 18);
-            this.detailsLink.TabIndex = 42;
-            this.detailsLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnOfferReportLinkOpen);
+            this.offerReportLink.EditValue = "Typ raportu";
+            this.offerReportLink.Location = new System.Drawing.Point(452, 13);
+            this.offerReportLink.Name = "panelControl_typ_raportu";
+            this.offerReportLink.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.offerReportLink.Properties.Appearance.Options.UseBackColor = true;
+            this.offerReportLink.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.offerReportLink.Size = new System.Drawing.Size(30, 18);
+            this.offerReportLink.TabIndex = 42;
+            this.offerReportLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.OnOfferReportLinkOpen);
             // 
             // dateTo
             // 
@@ -1160,18 +1160,18 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             this.filterPanel.Controls.Add(this.dateFromLabel2);
             this.filterPanel.Controls.Add(this.dateFrom);
             this.filterPanel.Controls.Add(this.dateTo);
-            this.filterPanel.Controls.Add(this.detailsLink);
+            this.filterPanel.Controls.Add(this.offerReportLink);
             this.filterPanel.Controls.Add(this.customerLookUp);
             this.filterPanel.Controls.Add(this.employeeLookUp);
             this.filterPanel.Controls.Add(this.branchLookUp);
             this.filterPanel.Controls.Add(this.periodRadioGroup);
-            this.filterPanel.Controls.Add(this.helpLink);
-            this.filterPanel.Controls.Add(this.forumLink);
-            this.filterPanel.Controls.Add(this.contactLink);
-            this.filterPanel.Controls.Add(this.licenseLink);
-            this.filterPanel.Controls.Add(this.feedbackLink);
-            this.filterPanel.Controls.Add(this.orderLinkB);
-            this.filterPanel.Controls.Add(this.helpLink2);
+            this.filterPanel.Controls.Add(this.middleRowLink);
+            this.filterPanel.Controls.Add(this.previousRowLink);
+            this.filterPanel.Controls.Add(this.nextRowLink);
+            this.filterPanel.Controls.Add(this.nextPageLink);
+            this.filterPanel.Controls.Add(this.previousPageLink);
+            this.filterPanel.Controls.Add(this.lastRowLink);
+            this.filterPanel.Controls.Add(this.firstRowLink);
             this.filterPanel.Controls.Add(this.inputMemo);
             this.filterPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.filterPanel.Location = new System.Drawing.Point(0, 22);
@@ -1236,18 +1236,18 @@ public sealed partial class MainForm : Pelmeto.Utils.FrmStandart
             ((System.ComponentModel.ISupportInitialize)(this.validationProvider)).EndInit();
             this.trayMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.mainGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.helpLink2.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.orderLinkB.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.feedbackLink.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.licenseLink.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.contactLink.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.forumLink.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.helpLink.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.firstRowLink.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lastRowLink.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.previousPageLink.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nextPageLink.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nextRowLink.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.previousRowLink.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.middleRowLink.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.periodRadioGroup.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.branchLookUp.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.employeeLookUp.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.customerLookUp.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailsLink.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.offerReportLink.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateTo.Properties.VistaTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateTo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateFrom.Properties.VistaTimeProperties)).EndInit();

@@ -105,15 +105,15 @@ public sealed partial class MainForm : QU.FrmStandart
                         " from " + Settings.Zzzqa_Srw_Zlecenie +
                         " where " + ColumnNames.OrderColumns.ZcNumerPelny + "=" + QU.SqlEscape.s(vsZliczba[0].Value);
 
-                    DataTable vtZplecenie = QU.MsSqlU.ExeComToDataTable(vsZlecenie);
-                    if (vtZplecenie.Rows.Count == 0)
+                    DataTable vtZlecenie = QU.MsSqlU.ExeComToDataTable(vsZlecenie);
+                    if (vtZlecenie.Rows.Count == 0)
                     {
                         resultLabel.Text = "Brak ZP w bazie danych: " + inputMemo.Text;
                         resultLabel.ForeColor = Color.OrangeRed;
                     }
                     else
                     {
-                        Pelmeto.OperationResult vsSt = SessionState.CreateStatusChange(vtZplecenie.Rows[0][ColumnNames.OrderColumns.ZcId.ToString()], statusLookUp.EditValue);
+                        Pelmeto.OperationResult vsSt = SessionState.CreateStatusChange(vtZlecenie.Rows[0][ColumnNames.OrderColumns.ZcId.ToString()], statusLookUp.EditValue);
 
                         resultLabel.Text = vsSt.Msg;
                         if (vsSt.Wynik)
