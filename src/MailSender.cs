@@ -40,7 +40,7 @@ sealed class MailSender
 
     public static int CountMatches(string TrWiad)
     {
-        MatchCollection cRegEx = Regex.Matches(TrWiad.ToString(), @"(?!\[id_Nr\])\[(.|\n)*?(\]|\n)");
+        MatchCollection cRegEx = Regex.Matches(TrWiad, @"(?!\[id_Nr\])\[(.|\n)*?(\]|\n)");
         return cRegEx.Count;
     }
 
@@ -57,9 +57,7 @@ sealed class MailSender
 
     public static string LocalizeKey(string nParametr)
     {
-        string nNazwa = nParametr;
-
-        switch (nNazwa)
+        switch (nParametr)
         {
             case "[id_Nr]": return "[id_Nr]   (Nr Zlecenia)";
             case "[id_Nr-z]": return "[id_Nr-z]   (Nr Zlecenia Zależnego)";
@@ -134,13 +132,13 @@ sealed class MailSender
 
             DataRow ActSzablon = MsSqlU.ExeComToDataRow(strReqSzablon);
 
-            StringBuilder btnTemat = new StringBuilder();
+            StringBuilder bufor = new StringBuilder();
 
-            string iTemat = TextUtils.zamienNaWiad(ActSzablon[ColumnNames.ListColumns.SzTemat.ToString()].ToString(), false, nrZlecenia, btnTemat);
+            string iTemat = TextUtils.zamienNaWiad(ActSzablon[ColumnNames.ListColumns.SzTemat.ToString()].ToString(), false, nrZlecenia, bufor);
 
             iTemat = iTemat.Replace("\r", ", ").Replace("\n", "").Replace("\t", ", ");
 
-            string iTresc = TextUtils.zamienNaWiad(ActSzablon[ColumnNames.ListColumns.SzTresc.ToString()].ToString(), (bool)ActSzablon[ColumnNames.ListColumns.SzIsHtml.ToString()], nrZlecenia, btnTemat);
+            string iTresc = TextUtils.zamienNaWiad(ActSzablon[ColumnNames.ListColumns.SzTresc.ToString()].ToString(), (bool)ActSzablon[ColumnNames.ListColumns.SzIsHtml.ToString()], nrZlecenia, bufor);
 
             using var SendMail = new SmtpClient(ActUser[ColumnNames.UserColumns.UsMailSMTP.ToString()].ToString(), (int)ActUser[ColumnNames.UserColumns.UsMailPort.ToString()]);
             SendMail.Credentials = new NetworkCredential(ActUser[ColumnNames.UserColumns.UsMailUser.ToString()].ToString(),
@@ -150,7 +148,7 @@ sealed class MailSender
             MailAddress Mailfrom = new MailAddress(ActUser[ColumnNames.UserColumns.UsMailEmail.ToString()].ToString(), ActUser[ColumnNames.UserColumns.UsMailName.ToString()].ToString());
             MailAddress Mailto = null;
 
-            string adresat = LoadTemplateText(nrZlecenia, (efTypWiad)ActSzablon[ColumnNames.ListColumns.SzTypWiad.ToString()]);
+            string adresat = LoadRecipientAddress(nrZlecenia, (efTypWiad)ActSzablon[ColumnNames.ListColumns.SzTypWiad.ToString()]);
 
             if (adresat.Length == 0) throw new Exception("Brak adresu odbiorcy wiadomości.");
 
@@ -198,7 +196,6 @@ sealed class MailSender
             if (File.Exists(PathFileName)) Mail.Attachments.Add(new Attachment(PathFileName));
 
             SendMail.Send(Mail);
-            Mail.Dispose();
         }
         catch (Exception mess)
         {
@@ -206,7 +203,7 @@ sealed class MailSender
         }
     }
 
-    public static string LoadTemplateText(string nrZlecenia, efTypWiad typWiad)
+    public static string LoadRecipientAddress(string nrZlecenia, efTypWiad typWiad)
     {
         string email = string.Empty;
         string strReq = string.Empty;

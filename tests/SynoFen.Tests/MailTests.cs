@@ -104,7 +104,7 @@ namespace SynoFen.Tests
         {
             Prepare("klient@example.com", false, Body);
             TestDb.Exec("update kh__Kontrahent set fTelefon1 = '+48 600 148 480'");
-            Assert.Equal("600148480", MailSender.LoadTemplateText("7", efTypWiad.Sms));
+            Assert.Equal("600148480", MailSender.LoadRecipientAddress("7", efTypWiad.Sms));
         }
 
         [Theory]
